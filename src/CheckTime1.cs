@@ -39,7 +39,7 @@ public class CheckTime1 : MonoBehaviour
 	public virtual void Update()
 	{
 		// Any digit outside 0 to 9 shows the fallback texture instead of indexing the list.
-		if (global.i2i1 < 0 || global.i2i1 > 9)
+		if (global.TimeDigit1 < 0 || global.TimeDigit1 > 9)
 		{
 			Texture texture = FallbackTexture;
 			// The material is fetched and written back through runtime services because it is read
@@ -52,7 +52,7 @@ public class CheckTime1 : MonoBehaviour
 		{
 			Material material = renderer.material;
 			// Relies on Main having filled slots 0 to 9 before the first Update.
-			object digitTexture = TextureList[global.i2i1];
+			object digitTexture = TextureList[global.TimeDigit1];
 			// The list holds untyped objects, so a non-texture entry is coerced before the cast.
 			if (!(digitTexture is Texture))
 			{

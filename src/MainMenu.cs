@@ -326,7 +326,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         PrefabIndex = UnityEngine.Random.Range(0, PrefabPaths.length);
         @global.timeCheckF = 0;
         @global.activ = false;
-        IsAnimated = @global.anA;
+        IsAnimated = @global.AnimAActive;
         MainTarget = 10;
         HighlightColor = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
         globalCamera.activate = false;

@@ -9,7 +9,7 @@ public class deathVentil : MonoBehaviour {
 	/// Only a collider tagged triggerTag counts. The else pairs with the training check, so other
 	/// colliders do nothing.
 	/// </summary>
-	public override void OnTriggerEnter (Collider other) {var isTrue = (true);
+	public virtual void OnTriggerEnter (Collider other) {var isTrue = (true);
 		
 		if (other.gameObject.tag == triggerTag)
 		if (MainMenu.tren == isTrue)
@@ -25,11 +25,11 @@ public class deathVentil : MonoBehaviour {
 		MainMenu.FailReason = 5;}
 	}
 	
-	public override void Update () {
+	public virtual void Update () {
 		// While bonusTrop is set, the collider is solid and cannot fire OnTriggerEnter.
 		if (global.bonusTrop) gameObject.collider.isTrigger = false;
 		else gameObject.collider.isTrigger = true;
 	}
 	
-	public override void Main () {}
+	public virtual void Main () {}
 }

@@ -9,12 +9,12 @@ public class distroy1 : MonoBehaviour {
 	
 	public string triggerTag = "Player";
 
-	public override void Start () {
+	public virtual void Start () {
 		// Jitter is always measured from the spawn point, so offsets never add up across frames.
 		startPos = transform.position;
 	}
 	
-	public override void Update () {
+	public virtual void Update () {
 		// Jitter stops during bonusTrop, leaving the hazard at its last offset.
 		if (!global.bonusTrop) {
 		floGo = Random.Range(-0.01f, 0.01f);
@@ -27,7 +27,7 @@ public class distroy1 : MonoBehaviour {
 	/// <summary>
 	/// Same end-of-run handling as deathVentil, except FailReason 3 marks this hazard.
 	/// </summary>
-	public override void OnTriggerEnter (Collider other) {var isTrue = (true);
+	public virtual void OnTriggerEnter (Collider other) {var isTrue = (true);
 		
 		if (other.gameObject.tag == triggerTag)
 		if (MainMenu.tren == isTrue)
@@ -41,5 +41,5 @@ public class distroy1 : MonoBehaviour {
 		MainMenu.FailReason = 3;}
 	}
 	
-	public override void Main () {}
+	public virtual void Main () {}
 }

@@ -8,7 +8,7 @@ public class m : MonoBehaviour {
 	/// <summary>
 	/// The pickup is destroyed on any contact, but only the player gets the red tint.
 	/// </summary>
-	public override void OnTriggerEnter (Collider other) {
+	public virtual void OnTriggerEnter (Collider other) {
 		
 		if (other.gameObject.tag == triggerTag) {
 			global.rgTextureFloat = 0.25f;
@@ -17,5 +17,5 @@ public class m : MonoBehaviour {
 		Object.Destroy(gameObject);
 	}
 	
-	public override void Main () {}
+	public virtual void Main () {}
 }

@@ -16,7 +16,7 @@ public class n : MonoBehaviour {
 	public int roseBonus;
 	public int green;
 
-	public override void Update () {var isTrue = (true);
+	public virtual void Update () {var isTrue = (true);
 		// Runs once, on the first Update with optionsInt[1] not equal to 1. After that, falg stays
 		// false.
 		if (falg ==isTrue && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SaveData.optionsInt[1], 1)) {
@@ -77,5 +77,5 @@ public class n : MonoBehaviour {
 		falg = false;
 	}}
 	
-	public override void Main () {}
+	public virtual void Main () {}
 }

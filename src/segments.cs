@@ -69,7 +69,7 @@ public class segments : MonoBehaviour
     /// 16 to 32 and bonus from 10 to 20. Because the fields are static, they are shared by every
     /// instance of this class.
     /// </summary>
-    public override void Main()
+    public virtual void Main()
     {
         // Index 0. This is the only piece whose graded values are 9.
         ItemNames.Add("aaa");

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Each test runs in a folder of its own, on a fresh host and with the game's statics back at
+/// their first values, and drives the start's levels as a player would.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+	readonly string folder = Path.Combine(Path.GetTempPath(), "white-track-" + Guid.NewGuid().ToString("N"));
+	readonly string previous = Environment.CurrentDirectory;
+
+	protected GameTest()
+	{
+		Directory.CreateDirectory(folder);
+		Environment.CurrentDirectory = folder;
+		Host.Reset();
+		foreach (Type type in typeof(global).Assembly.GetTypes()) type.TypeInitializer?.Invoke(null, null);
+		Levels.Register();
+	}
+
+	public void Dispose()
+	{
+		Host.Reset();
+		Environment.CurrentDirectory = previous;
+		Directory.Delete(folder, true);
+	}
+
+	/// <summary>Builds the level and runs its first frame.</summary>
+	protected static void Load(int level)
+	{
+		Host.LoadLevel(level);
+		Host.Frame();
+	}
+
+	protected static GUIControl Drawn(string text)
+	{
+		return Host.Controls.LastOrDefault(c => c.Text == text && Host.OnScreen(c));
+	}
+
+	protected static void Click(string text)
+	{
+		Assert.True(Host.Click(text), "no control " + text);
+	}
+
+	/// <summary>Clicks the middle of the on-screen text field.</summary>
+	protected static void ClickField()
+	{
+		Rect r = Host.Controls.Last(c => c.Kind == "TextField" && Host.OnScreen(c)).Rect;
+		Host.Click(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
+	protected static GameObject Player { get { return Host.Find("Player"); } }
+
+	/// <summary>Puts a box with the script where the player will move into it.</summary>
+	protected static T Box<T>(Vector3 position, Vector3 size, Action<T> setup = null) where T : MonoBehaviour, new()
+	{
+		GameObject box = new GameObject(typeof(T).Name);
+		box.transform.position = position;
+		box.AddComponent<BoxCollider>(b => { b.isTrigger = true; b.size = size; });
+		return box.AddComponent(setup);
+	}
+}

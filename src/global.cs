@@ -659,6 +659,8 @@ public class @global : MonoBehaviour
 						loading = true;
 						MainMenu.SaveRequested = true;
 						MainMenu.FailReason = 4;
+						// Time runs again in the menu that this loads.
+						Time.timeScale = 1;
 				}
 				GUI.DrawTexture (new Rect (Input.mousePosition.x, Screen.height - Input.mousePosition.y, 20, 30), cursor);
 				

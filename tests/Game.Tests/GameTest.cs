@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Xunit;
 
@@ -18,7 +20,20 @@ public abstract class GameTest : IDisposable
 		Directory.CreateDirectory(folder);
 		Environment.CurrentDirectory = folder;
 		Host.Reset();
-		foreach (Type type in typeof(global).Assembly.GetTypes()) type.TypeInitializer?.Invoke(null, null);
+		foreach (Type type in typeof(global).Assembly.GetTypes())
+		{
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			}
+			// Reflection no longer reruns a type initializer; a call to it in IL does.
+			if (type.TypeInitializer == null) continue;
+			DynamicMethod rerun = new DynamicMethod("rerun", null, Type.EmptyTypes, type.Module, true);
+			ILGenerator il = rerun.GetILGenerator();
+			il.Emit(OpCodes.Call, type.TypeInitializer);
+			il.Emit(OpCodes.Ret);
+			rerun.Invoke(null, null);
+		}
 		Levels.Register();
 	}
 

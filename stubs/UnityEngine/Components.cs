@@ -85,11 +85,12 @@ namespace UnityEngine
 				position = Set(position, axis, limit);
 			}
 			transform.position = position;
-			velocity = Time.deltaTime > 0 ? (position - start) / Time.deltaTime : Vector3.zero;
+			// A hit is reported while velocity still holds the move before this one.
 			foreach (BoxCollider box in touched)
 			{
 				Host.SendAll(gameObject, "OnControllerColliderHit", new ControllerColliderHit { collider = box, moveDirection = motion.normalized });
 			}
+			velocity = Time.deltaTime > 0 ? (position - start) / Time.deltaTime : Vector3.zero;
 			UpdateTriggers();
 		}
 

@@ -44,8 +44,8 @@ public class CheckTime3 : MonoBehaviour
 			Texture texture = FallbackTexture;
 			// The material is fetched and written back through runtime services because it is read
 			// as an untyped property.
-			object materialValue = UnityRuntimeServices.GetProperty(gameObject, "material");
-			RuntimeServices.SetProperty(materialValue, "texture", texture);
+			object materialValue = UnityRuntimeServices.GetProperty(renderer, "material");
+			RuntimeServices.SetProperty(materialValue, "mainTexture", texture);
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[1] { new UnityRuntimeServices.MemberValueTypeChange(gameObject, "material", materialValue) });
 		}
 		else

@@ -167,15 +167,15 @@ public class SaveData : MonoBehaviour
 		for (int l = 1; l < 7; l++)
 		{
 			// A new random key each save; e.g. value 4 with key 10 stores 10 and 50.
-			int num3 = UnityEngine.Random.Range(1, 999999);
-			// Large values times the key can overflow int.
+			int num3 = UnityEngine.Random.Range(1, 1000);
+			// Keys stay below 1000, so value times key fits an int for values up to two million.
 			int value = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", progress[l], num3), num3));
 			streamWriter.WriteLine(num3);
 			streamWriter.WriteLine(value);
 		}
 		for (int m = 1; m < 8; m++)
 		{
-			int num4 = UnityEngine.Random.Range(1, 999999);
+			int num4 = UnityEngine.Random.Range(1, 1000);
 			int value2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", statistics[m], num4), num4));
 			streamWriter.WriteLine(num4);
 			streamWriter.WriteLine(value2);
@@ -184,7 +184,7 @@ public class SaveData : MonoBehaviour
 		{
 			for (int num5 = 1; num5 < 12; num5++)
 			{
-				int num6 = UnityEngine.Random.Range(1, 999999);
+				int num6 = UnityEngine.Random.Range(1, 1000);
 				int value3 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", point[num5 * 10 + n], num6), num6));
 				streamWriter.WriteLine(num6);
 				streamWriter.WriteLine(value3);

@@ -70,11 +70,13 @@ namespace UnityEngine
 			{
 				float step = Get(motion, axis);
 				if (step == 0) continue;
-				Vector3 next = Set(position, axis, Get(position, axis) + step);
-				float limit = Get(next, axis);
+				float limit = Get(position, axis) + step;
+				// The box swept along the step, so a long step does not pass through a thin box.
+				Vector3 swept = Set(position, axis, Get(position, axis) + step / 2);
+				Vector3 sweptHalf = Set(half, axis, Get(half, axis) + Math.Abs(step) / 2);
 				foreach (BoxCollider box in BoxCollider.All(false))
 				{
-					if (box.gameObject == gameObject || !Overlap(next, half, box.Center, box.HalfSize) || Overlap(position, half, box.Center, box.HalfSize)) continue;
+					if (box.gameObject == gameObject || !Overlap(swept, sweptHalf, box.Center, box.HalfSize) || Overlap(position, half, box.Center, box.HalfSize)) continue;
 					float face = step > 0
 						? Get(box.Center, axis) - Get(box.HalfSize, axis) - Get(half, axis)
 						: Get(box.Center, axis) + Get(box.HalfSize, axis) + Get(half, axis);

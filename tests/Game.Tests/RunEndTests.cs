@@ -17,7 +17,7 @@ public class RunEndTests : GameTest
 		Assert.Equal(1, SaveData.statistics[3]);
 		Assert.Equal(1, SaveData.progress[3]);
 		Assert.Equal(MainMenu.pointsAll, SaveData.point[113]);
-		Assert.Single(Host.log.Where(l => l == "Запись сохранения"));
+		Assert.Single(Host.log, l => l == "Запись сохранения");
 
 		Click("Повторить");
 		Assert.Equal(2, Host.Level);

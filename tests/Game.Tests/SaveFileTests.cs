@@ -41,4 +41,17 @@ public class SaveFileTests : GameTest
 		Assert.Equal(0, SaveData.statistics[3]);
 		Assert.Equal(480, SaveData.point[12]);
 	}
+
+	[Fact]
+	public void LargeTotalsSurviveEveryWrite()
+	{
+		SaveData.CreateSave();
+		SaveData.statistics[1] = 150000;
+		for (int i = 0; i < 30; i++)
+		{
+			SaveData.WriteSave();
+			SaveData.ReadSave();
+			Assert.Equal(150000, SaveData.statistics[1]);
+		}
+	}
 }

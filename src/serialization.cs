@@ -63,6 +63,7 @@ public class startTrigger : MonoBehaviour
         if (global.distance>50)
         {
             PlayerPrefs.SetInt("dos2",1);
+            SaveData.progress[2] = 1;
         }
         // The trigger destroys itself, so the countdown is started only once per run.
         UnityEngine.Object.Destroy(gameObject);

@@ -84,6 +84,33 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
+	public void TheEleventhPieceGetsAMarkerAndABonusComesOnlyAfterFivePieces()
+	{
+		Load(2);
+		global.timeCheckF = 11;
+		GameObject eleventh = new GameObject("create");
+		eleventh.transform.position = new Vector3(0, 0, 40);
+		eleventh.AddComponent<create>();
+		Host.Frame();
+		Assert.Equal(new Vector3(0, 2, 40), Host.Find("waa(Clone)").transform.position);
+
+		for (int i = 0; i < 200; i++)
+		{
+			global.bonusIntSpawn = i % 6;
+			new GameObject("create").AddComponent<create>();
+			Host.Frame();
+		}
+		Assert.DoesNotContain(Host.Objects, o => o.name.StartsWith("wa") && o.name != "waa(Clone)");
+		for (int i = 0; i < 400 && global.bonusIntSpawn != 1; i++)
+		{
+			global.bonusIntSpawn = 6;
+			new GameObject("create").AddComponent<create>();
+			Host.Frame();
+		}
+		Assert.Contains(Host.Objects, o => o.name.StartsWith("wa") && o.name != "waa(Clone)");
+	}
+
+	[Fact]
 	public void TheTrackNarrowsInBandsOfSegmentsByDifficulty()
 	{
 		Load(2);
@@ -177,6 +204,16 @@ public class RuleTests : GameTest
 		Assert.Equal(1, SaveData.progress[6]);
 		Assert.Equal(2222, SaveData.progress[3]);
 		Assert.Equal(11, SaveData.statistics[3]);
+	}
+
+	[Fact]
+	public void FiftyMetresBeforeTheClockStartsOpensTheHiddenAchievement()
+	{
+		Load(2);
+		Player.GetComponent<global>().distance1 = 75 * 51;
+		Host.Key("w", 0.5f);
+		Assert.True(global.activ);
+		Assert.Equal(1, SaveData.progress[2]);
 	}
 
 	[Fact]

@@ -126,6 +126,13 @@ public class RunTests : GameTest
 		Host.Key("space", 0.1f);
 		Assert.True(player.position.y > ground + 0.5f);
 
+		// A hard landing jolts the state up.
+		player.position = new Vector3(0, 12, player.position.z);
+		Host.Frame();
+		for (int i = 0; i < 200 && !Player.GetComponent<CharacterController>().isGrounded; i++) Host.Frame();
+		Host.Run(0.06f);
+		Assert.True(global.state > 5);
+
 		Host.Look(9, 0);
 		Assert.InRange(player.localEulerAngles.y, 80f, 100f);
 	}

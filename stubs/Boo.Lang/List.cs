@@ -8,8 +8,6 @@ namespace Boo.Lang
 	{
 		protected readonly List<object> items = new List<object>();
 
-		public int Count { get { return items.Count; } }
-
 		public void Add(object item) { items.Add(item); }
 	}
 }

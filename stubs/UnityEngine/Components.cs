@@ -12,9 +12,6 @@ namespace UnityEngine
 
 		public Rigidbody attachedRigidbody { get { return rigidbody; } }
 
-		internal virtual Vector3 HalfSize { get { return Vector3.zero; } }
-		internal virtual Vector3 Center { get { return transform.position; } }
-
 		internal static bool Overlap(Vector3 centerA, Vector3 halfA, Vector3 centerB, Vector3 halfB)
 		{
 			const float skin = 1e-4f;
@@ -30,8 +27,8 @@ namespace UnityEngine
 		public Vector3 center;
 		public Vector3 size = new Vector3(1, 1, 1);
 
-		internal override Vector3 HalfSize { get { return size / 2; } }
-		internal override Vector3 Center { get { return transform.position + center; } }
+		internal Vector3 HalfSize { get { return size / 2; } }
+		internal Vector3 Center { get { return transform.position + center; } }
 
 		internal static IEnumerable<BoxCollider> All(bool triggers)
 		{
@@ -57,7 +54,7 @@ namespace UnityEngine
 
 		readonly HashSet<BoxCollider> inside = new HashSet<BoxCollider>();
 
-		internal override Vector3 HalfSize { get { return new Vector3(radius, height / 2, radius); } }
+		Vector3 HalfSize { get { return new Vector3(radius, height / 2, radius); } }
 
 		public void Move(Vector3 motion)
 		{

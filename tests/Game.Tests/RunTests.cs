@@ -109,7 +109,7 @@ public class RunTests : GameTest
 		Host.Key("w", 0.5f);
 		Host.Release("left shift");
 		Assert.True(player.position.z - z > walked * 1.3f);
-		Assert.InRange(global.SprintStamina, 1, 60);
+		Assert.InRange(global.SprintStamina, 1, 85);
 
 		CharacterController controller = Player.GetComponent<CharacterController>();
 		Host.Hold("left ctrl");

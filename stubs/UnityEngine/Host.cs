@@ -195,10 +195,8 @@ namespace UnityEngine
 
 		public static bool OnScreen(GUIControl c)
 		{
-			Rect r = c.Rect;
-			float x0 = Math.Min(r.x, r.x + r.width), x1 = Math.Max(r.x, r.x + r.width);
-			float y0 = Math.Min(r.y, r.y + r.height), y1 = Math.Max(r.y, r.y + r.height);
-			return x1 > 0 && y1 > 0 && x0 < Screen.width && y0 < Screen.height;
+			Rect r = c.Rect.Positive();
+			return r.x + r.width > 0 && r.y + r.height > 0 && r.x < Screen.width && r.y < Screen.height;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)

@@ -134,12 +134,17 @@ namespace UnityEngine
 
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 
-		/// <summary>Negative sizes (mirrored textures) count from the far edge.</summary>
 		public bool Contains(Vector2 p)
 		{
-			float x0 = Math.Min(x, x + width), x1 = Math.Max(x, x + width);
-			float y0 = Math.Min(y, y + height), y1 = Math.Max(y, y + height);
-			return p.x >= x0 && p.x < x1 && p.y >= y0 && p.y < y1;
+			Rect r = Positive();
+			return p.x >= r.x && p.x < r.x + r.width && p.y >= r.y && p.y < r.y + r.height;
+		}
+
+		/// <summary>The same area with a positive size: a negative size (a mirrored texture) counts
+		/// from the far edge.</summary>
+		internal Rect Positive()
+		{
+			return new Rect(Math.Min(x, x + width), Math.Min(y, y + height), Math.Abs(width), Math.Abs(height));
 		}
 
 		public override string ToString() { return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0} {1:0} {2:0}x{3:0}", x, y, width, height); }

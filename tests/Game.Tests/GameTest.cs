@@ -51,6 +51,13 @@ public abstract class GameTest : IDisposable
 		Host.Frame();
 	}
 
+	/// <summary>Level 2 with the clock started: the player has walked out of the start trigger.</summary>
+	protected static void StartRun()
+	{
+		Load(2);
+		Host.Key("w", 0.5f);
+	}
+
 	protected static GUIControl Drawn(string text)
 	{
 		return Host.Controls.LastOrDefault(c => c.Text == text && Host.OnScreen(c));

@@ -4,13 +4,6 @@ using Xunit;
 
 public class RunTests : GameTest
 {
-	/// <summary>Level 2 with the clock started: the player has walked out of the start trigger.</summary>
-	static void StartRun()
-	{
-		Load(2);
-		Host.Key("w", 0.5f);
-	}
-
 	[Fact]
 	public void TheStartTriggerStartsTheClockTheHudSplitsItAndZeroEndsTheRun()
 	{

@@ -4,12 +4,6 @@ using Xunit;
 
 public class WorldTests : GameTest
 {
-	static void StartRun()
-	{
-		Load(2);
-		Host.Key("w", 0.5f);
-	}
-
 	static void Teleport(float z)
 	{
 		Player.transform.position = new Vector3(0, 1, z);

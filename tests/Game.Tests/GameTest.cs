@@ -12,7 +12,7 @@ using Xunit;
 /// </summary>
 public abstract class GameTest : IDisposable
 {
-	readonly string folder = Path.Combine(Path.GetTempPath(), "white-track-" + Guid.NewGuid().ToString("N"));
+	readonly string folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 	readonly string previous = Environment.CurrentDirectory;
 
 	protected GameTest()

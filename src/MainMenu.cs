@@ -1241,10 +1241,12 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 StartCoroutine_Auto(InfTextA());
         }
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Input.mousePosition.x, UnityEngine.Screen.height - UnityEngine.Input.mousePosition.y, (float)20, (float)30), (UnityEngine.Texture)cursor);
-        // Load runs after everything else is drawn, so the loading image shows on top.
+        // Load runs after everything else is drawn, so the loading image shows on top. The save is
+        // written first, as the run rereads it.
         if (loading == isOn)
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height), (float)0, (float)(UnityEngine.Screen.height * 2), (float)UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
+            SaveData.WriteSave();
             UnityEngine.Application.LoadLevel(2);
         }
     }

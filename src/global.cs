@@ -670,10 +670,11 @@ public class @global : MonoBehaviour
 				Time.timeScale = 1;
 		}
 		
-		// While loading is set, every OnGUI call draws the loading image and requests level 1
-		// again.
+		// While loading is set, every OnGUI call draws the loading image, writes what the run
+		// counted (the menu rereads the save) and requests level 1 again.
 		if (loading == isTrue) {
 				GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.height, 0, Screen.height * 2, Screen.height), loadingImage);
+				SaveData.WriteSave ();
 				Application.LoadLevel (1);
 		}
 		

@@ -117,10 +117,17 @@ public class MenuTests : GameTest
 		MainMenu.tren = false;
 		Host.Run(1);
 		Click("Играть");
-		Host.Run(1);
+		Host.Run(2);
+		Click("средне");
 		Click("обычная");
 		Assert.Equal(2, Host.Level);
 		Assert.False(MainMenu.tren);
+		// The run plays the difficulty picked, and its summary shows it.
+		Host.Run(0.1f);
+		Assert.Equal(2, SaveData.optionsInt[1]);
+		Host.Key("w", 7);
+		Host.Run(2);
+		Assert.NotNull(Drawn(" средне"));
 	}
 
 	[Fact]

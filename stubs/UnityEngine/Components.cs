@@ -65,23 +65,24 @@ namespace UnityEngine
 			isGrounded = false;
 			foreach (int axis in new[] { 1, 0, 2 })
 			{
-				float step = Get(motion, axis);
+				float step = motion[axis];
 				if (step == 0) continue;
-				float limit = Get(position, axis) + step;
+				float limit = position[axis] + step;
 				// The box swept along the step, so a long step does not pass through a thin box.
-				Vector3 swept = Set(position, axis, Get(position, axis) + step / 2);
-				Vector3 sweptHalf = Set(half, axis, Get(half, axis) + Math.Abs(step) / 2);
+				Vector3 swept = position, sweptHalf = half;
+				swept[axis] += step / 2;
+				sweptHalf[axis] += Math.Abs(step) / 2;
 				foreach (BoxCollider box in BoxCollider.All(false))
 				{
 					if (box.gameObject == gameObject || !Overlap(swept, sweptHalf, box.Center, box.HalfSize) || Overlap(position, half, box.Center, box.HalfSize)) continue;
 					float face = step > 0
-						? Get(box.Center, axis) - Get(box.HalfSize, axis) - Get(half, axis)
-						: Get(box.Center, axis) + Get(box.HalfSize, axis) + Get(half, axis);
+						? box.Center[axis] - box.HalfSize[axis] - half[axis]
+						: box.Center[axis] + box.HalfSize[axis] + half[axis];
 					limit = step > 0 ? Math.Min(limit, face) : Math.Max(limit, face);
 					if (axis == 1 && step < 0) isGrounded = true;
 					touched.Add(box);
 				}
-				position = Set(position, axis, limit);
+				position[axis] = limit;
 			}
 			transform.position = position;
 			// A hit is reported while velocity still holds the move before this one.
@@ -114,14 +115,6 @@ namespace UnityEngine
 			}
 			inside.Clear();
 			inside.UnionWith(now);
-		}
-
-		static float Get(Vector3 v, int axis) { return axis == 0 ? v.x : axis == 1 ? v.y : v.z; }
-
-		static Vector3 Set(Vector3 v, int axis, float value)
-		{
-			if (axis == 0) v.x = value; else if (axis == 1) v.y = value; else v.z = value;
-			return v;
 		}
 	}
 
@@ -160,16 +153,15 @@ namespace UnityEngine
 				Vector3 min = box.Center - box.HalfSize, max = box.Center + box.HalfSize;
 				float enter = 0, exit = float.PositiveInfinity;
 				bool inside = true, miss = false;
-				float[] o = { origin.x, origin.y, origin.z }, dir = { d.x, d.y, d.z }, lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
 				for (int i = 0; i < 3 && !miss; i++)
 				{
-					if (o[i] < lo[i] || o[i] > hi[i]) inside = false;
-					if (Math.Abs(dir[i]) < 1e-8f)
+					if (origin[i] < min[i] || origin[i] > max[i]) inside = false;
+					if (Math.Abs(d[i]) < 1e-8f)
 					{
-						miss = o[i] < lo[i] || o[i] > hi[i];
+						miss = origin[i] < min[i] || origin[i] > max[i];
 						continue;
 					}
-					float t1 = (lo[i] - o[i]) / dir[i], t2 = (hi[i] - o[i]) / dir[i];
+					float t1 = (min[i] - origin[i]) / d[i], t2 = (max[i] - origin[i]) / d[i];
 					enter = Math.Max(enter, Math.Min(t1, t2));
 					exit = Math.Min(exit, Math.Max(t1, t2));
 					miss = enter > exit;

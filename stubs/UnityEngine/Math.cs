@@ -26,6 +26,13 @@ namespace UnityEngine
 		public static Vector3 right { get { return new Vector3(1, 0, 0); } }
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 
+		/// <summary>x, y or z by axis 0, 1 or 2; the stand-in's physics works axis by axis.</summary>
+		internal float this[int axis]
+		{
+			get { return axis == 0 ? x : axis == 1 ? y : z; }
+			set { if (axis == 0) x = value; else if (axis == 1) y = value; else z = value; }
+		}
+
 		public float magnitude { get { return Mathf.Sqrt(x * x + y * y + z * z); } }
 
 		public Vector3 normalized

@@ -19,10 +19,11 @@ public static class Program
 		string line;
 		while (!Host.Quitting && (line = Console.ReadLine()) != null)
 		{
-			string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			line = line.Trim();
+			string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0) continue;
-			Console.WriteLine("> " + line.Trim());
-			string rest = line.Trim().Substring(words[0].Length).Trim();
+			Console.WriteLine("> " + line);
+			string rest = line.Substring(words[0].Length).Trim();
 			switch (words[0])
 			{
 				case "wait": Host.Run(Number(words[1])); break;

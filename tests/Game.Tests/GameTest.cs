@@ -77,6 +77,13 @@ public abstract class GameTest : IDisposable
 
 	protected static GameObject Player { get { return Host.Find("Player"); } }
 
+	/// <summary>Puts the player on the track's middle line at that depth and runs a frame.</summary>
+	protected static void Teleport(float z)
+	{
+		Player.transform.position = new Vector3(0, 1, z);
+		Host.Frame();
+	}
+
 	/// <summary>Puts a box with the script where the player will move into it.</summary>
 	protected static T Box<T>(Vector3 position, Vector3 size, Action<T> setup = null) where T : MonoBehaviour, new()
 	{

@@ -40,8 +40,7 @@ public class RunTests : GameTest
 	public void ACreateTriggerSpawnsOneWeightedPieceAtItsPlace()
 	{
 		Load(2);
-		Player.transform.position = new Vector3(0, 1, 24);
-		Host.Frame();
+		Teleport(24);
 		Host.Frame();
 		GameObject piece = Assert.Single(Host.Objects, o => o.name.EndsWith("(Clone)"));
 		int index = Enumerable.Range(0, segments.ItemNames.length).First(i => piece.name == segments.ItemNames[i] + "(Clone)");

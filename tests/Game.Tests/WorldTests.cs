@@ -4,12 +4,6 @@ using Xunit;
 
 public class WorldTests : GameTest
 {
-	static void Teleport(float z)
-	{
-		Player.transform.position = new Vector3(0, 1, z);
-		Host.Frame();
-	}
-
 	[Fact]
 	public void TurboCarriesBlueLiftsTheFanPushesAndTheBlueZoneFlies()
 	{

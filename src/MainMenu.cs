@@ -1063,12 +1063,13 @@ public class MainMenu : UnityEngine.MonoBehaviour
                     SaveData.progress[3] = (System.Convert.ToInt32(SaveData.progress[3]) % 1000) * 10;
                     SaveData.progress[3] = System.Convert.ToInt32(SaveData.progress[3]) + FailReason;
                 }
-                // The achievement unlocks when each neighbouring pair of digits in the four-digit
-                // history differs, comparing only adjacent pairs.
-                if (System.Convert.ToInt32(SaveData.progress[3]) % 10 != System.Convert.ToInt32(SaveData.progress[3]) / 10 % 10 && System.Convert.ToInt32(SaveData.progress[3]) / 10 % 10 != System.Convert.ToInt32(SaveData.progress[3]) / 100 % 10 && System.Convert.ToInt32(SaveData.progress[3]) / 100 % 10 != System.Convert.ToInt32(SaveData.progress[3]) / 1000)
+                // The achievement unlocks when the four-digit history holds each counted reason (1,
+                // 2, 3 and 5), so the last four runs ended in all four ways.
+                string history = string.Empty + SaveData.progress[3];
+                if (history.Contains("1") && history.Contains("2") && history.Contains("3") && history.Contains("5"))
                     SaveData.progress[4] = 1;
-                // Needs more than 5 consecutive timeouts, so 6 in a row.
-                if (System.Convert.ToInt32(SaveData.progress[5]) > 5)
+                // Needs 5 consecutive timeouts in a row.
+                if (System.Convert.ToInt32(SaveData.progress[5]) > 4)
                     SaveData.progress[6] = 1;
                 // Point bands are inclusive at the top: 1-50, 51-150, 151-300, 301-600, 601-1200,
                 // 1201-2400, above 2400. A score of zero shows the run count.

@@ -189,18 +189,21 @@ public class RuleTests : GameTest
 		Assert.NotNull(Drawn("отлично"));
 		Assert.Equal(12, SaveData.progress[3]);
 		Assert.Equal(0, SaveData.progress[4]);
+		// Two reasons in turn are not all four.
+		End(1, 0, 0);
+		Assert.Equal(0, SaveData.progress[4]);
 		End(3, 2500, 0);
 		Assert.NotNull(Drawn("мастер"));
 		End(5, 0, 1200);
-		Assert.Equal(1235, SaveData.progress[3]);
+		Assert.Equal(2135, SaveData.progress[3]);
 		Assert.Equal(1, SaveData.progress[4]);
 		Assert.Equal(1, SaveData.progress[1]);
 		Assert.Equal(3240, SaveData.statistics[1]);
 
-		for (int i = 0; i < 5; i++) End(2, 0, 0);
+		for (int i = 0; i < 4; i++) End(2, 0, 0);
 		Assert.Equal(0, SaveData.progress[6]);
 		End(2, 0, 0);
-		Assert.Equal(6, SaveData.progress[5]);
+		Assert.Equal(5, SaveData.progress[5]);
 		Assert.Equal(1, SaveData.progress[6]);
 		Assert.Equal(2222, SaveData.progress[3]);
 		Assert.Equal(11, SaveData.statistics[3]);

@@ -777,10 +777,10 @@ public class MainMenu : UnityEngine.MonoBehaviour
         if (ResolutionMenuOpen)
         {
             UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(195 + SettingsOffset), (float)570, (float)255), "разрешение экрана", boxStyle);
-            // The fullscreen toggle writes optionsBoolean[2]. SetResolution below uses
-            // FullscreenEnabled, which Start always sets to true, so the toggle does not feed into
-            // these calls.
+            // The fullscreen toggle writes optionsBoolean[2], and SetResolution below takes it
+            // through FullscreenEnabled.
             SaveData.optionsBoolean[2] = UnityEngine.GUI.Toggle(new UnityEngine.Rect((float)590, (float)(420 + SettingsOffset), (float)180, (float)20), (bool)SaveData.optionsBoolean[2], "На весь экран", toggleStyle);
+            FullscreenEnabled = (bool)SaveData.optionsBoolean[2];
             if (amSoundInt == (bool)SaveData.optionsBoolean[2])
             {
             }

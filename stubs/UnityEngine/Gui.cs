@@ -149,11 +149,13 @@ namespace UnityEngine
 		public static int width = 800;
 		public static int height = 600;
 		public static bool showCursor = true;
+		public static bool fullScreen = true;
 
 		public static void SetResolution(int width, int height, bool fullscreen)
 		{
 			Screen.width = width;
 			Screen.height = height;
+			fullScreen = fullscreen;
 		}
 	}
 

@@ -70,6 +70,7 @@ namespace UnityEngine
 			Screen.width = 800;
 			Screen.height = 600;
 			Screen.showCursor = true;
+			Screen.fullScreen = true;
 			Physics.gravity = new Vector3(0, -9.81f, 0);
 			PlayerPrefs.DeleteAll();
 		}

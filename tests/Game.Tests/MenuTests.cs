@@ -54,6 +54,7 @@ public class MenuTests : GameTest
 		Click("1024x768");
 		Assert.Equal(1024, Screen.width);
 		Assert.Equal(768, Screen.height);
+		Assert.False(Screen.fullScreen);
 		Click("тени (снижает FPS)");
 		Click("легко");
 		// Each slider takes a click at the right end of its bar.

@@ -709,7 +709,7 @@ public class @global : MonoBehaviour
 		if (GUIinfF == isTrue) {
 			StartCoroutine (GUIinfAnimA ());}
 		
-		rgTexture = new Texture2D (1, 1);
+		if (rgTexture == null) rgTexture = new Texture2D (1, 1);
 		((Texture2D)rgTexture).SetPixel (0, 0, rgTextureColor);
 		rgTextureColor.a = rgTextureFloat;
 		((Texture2D)rgTexture).Apply ();
@@ -1197,8 +1197,8 @@ public class @global : MonoBehaviour
 		
 		// The pixel is written with the stateTextureFloat from the previous call, and the new
 		// value is computed afterwards. The pause menu's 0.15 therefore shows on the next call's
-		// overlay.
-		stateTexture = new Texture2D (1, 1);
+		// overlay. The one overlay texture is reused on every call.
+		if (stateTexture == null) stateTexture = new Texture2D (1, 1);
 		((Texture2D)stateTexture).SetPixel (0, 0, new Color (0.1f, 0.1f, 0.1f, stateTextureFloat));
 		((Texture2D)stateTexture).Apply ();
 		// state 100 gives alpha 0.3 and state 40 gives 0. Below 40 the result is negative.

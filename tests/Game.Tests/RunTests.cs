@@ -17,6 +17,11 @@ public class RunTests : GameTest
 		Assert.Equal(global.time % 10, global.TimeDigit1);
 		Assert.Equal(global.time / 10 % 10, global.TimeDigit2);
 		Assert.Contains(Host.Controls, c => c.Kind == "Texture" && c.Text == "namber2" + global.TimeDigit2);
+		// The overlays keep one texture each from frame to frame.
+		global hud = Player.GetComponent<global>();
+		Texture[] overlays = { hud.stateTexture, hud.rgTexture };
+		Host.Frame();
+		Assert.Equal(overlays, new[] { hud.stateTexture, hud.rgTexture });
 
 		global.points = 251;
 		Host.Frame();

@@ -23,10 +23,13 @@ public class StartBox : MonoBehaviour
 
 	public virtual void Update()
 	{
-		// Exact vector comparison; the step is not clamped, so the box can pass the target.
+		// The last step lands on the target, so the box stops there instead of passing it.
 		if (transform.position != posinion1)
 		{
-			transform.Translate(pos * Time.deltaTime);
+			if (Vector3.Distance(transform.position, posinion1) <= (pos * Time.deltaTime).magnitude)
+				transform.position = posinion1;
+			else
+				transform.Translate(pos * Time.deltaTime);
 		}
 	}
 

@@ -87,6 +87,12 @@ public class WorldTests : GameTest
 		Assert.Equal(-0.3f, dropper.transform.localPosition.y, 3);
 		Host.Run(2);
 		Assert.Null(Host.Find("dropper"));
+
+		// With a step that does not divide the way, the slide still stops on its target.
+		Time.timeScale = 0.7f;
+		StartBox late = new GameObject("late").AddComponent<StartBox>(s => s.posinion1 = new Vector3(0, 0, 1));
+		Host.Run(2);
+		Assert.Equal(new Vector3(0, 0, 1), late.transform.position);
 	}
 
 	[Fact]

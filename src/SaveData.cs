@@ -214,7 +214,7 @@ public class SaveData : MonoBehaviour
 	public static void ReadSave()
 	{
 		Debug.Log("Чтение сохранения");
-		StreamReader streamReader = File.OpenText("save.dob");
+		using StreamReader streamReader = File.OpenText("save.dob");
 		// Invariant culture keeps the decimal point the same across locales.
 		version = float.Parse(streamReader.ReadLine(), CultureInfo.InvariantCulture);
 		player = streamReader.ReadLine();

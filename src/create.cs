@@ -52,7 +52,7 @@ public class create : MonoBehaviour
 		// The eleventh segment gets a marker, except in training mode.
 		if (global.timeCheckF == 11 && !MainMenu.tren)
 		{
-			GameObject marker = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("prefabs/waa"), SpawnPosition + new Vector3(0f, 2f, 0f), new Quaternion(0f, 0f, 0f, 0f));
+			GameObject marker = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("prefabs/waa"), SpawnPosition + new Vector3(0f, 2f, 0f), Quaternion.identity);
 		}
 		if (global.timeCheckF != 11 && !RuntimeServices.EqualityOperator(SaveData.optionsInt[1], 1))
 		{

@@ -140,7 +140,7 @@ public class tests : MonoBehaviour
         for (int i=0; i<100; i++)
         {
             s2[i] =  i ;
-            int rnd = UnityEngine.Random.Range(0,999999) ;
+            int rnd = UnityEngine.Random.Range(1,999999) ;
             // The stored value is i*rnd + rnd; for i = 3 and rnd = 1000 that is 4000, and ReadData
             // recovers 3 as (4000-1000)/1000. A large rnd times i can exceed int range and wrap.
             int re = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", s2[i], rnd), rnd)) ;
@@ -153,7 +153,7 @@ public class tests : MonoBehaviour
     static public void ReadData()
     {
         playerDataPath = playerDataName;
-        System.IO.StreamReader s = System.IO.File.OpenText(playerDataPath) ;
+        using System.IO.StreamReader s = System.IO.File.OpenText(playerDataPath) ;
         UnityScript.Lang.Array r = new UnityScript.Lang.Array() ;
         for (int i=0; i<100; i++)
         {

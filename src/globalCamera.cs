@@ -48,11 +48,10 @@ public class globalCamera : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool g = ((bool)(true));
         if (!@global.pause)
-            this.audio.volume = ((float)SaveData.options[1]);
+            this.audio.volume = (float)SaveData.options[1];
         else
-            this.audio.volume = ((float)((2F) / (4)));
+            this.audio.volume = 2F / 4;
         // Camera pose is republished every frame in static fields so other scripts can read it;
         // the values are stored boxed as object.
         globalCamera.positionZ = this.transform.position;
@@ -60,16 +59,16 @@ public class globalCamera : MonoBehaviour
         // The rest position (0, 0.85, 0) gets shake offsets divided by 400; a ShakeOffsetA of 40
         // shifts x by 0.1.
         if (!@global.pause)
-            this.transform.localPosition = (new Vector3(((float)(0)), ((float)(0.85F)), ((float)(0)))) + (new Vector3((@global.ShakeOffsetA) / (400), (@global.ShakeOffsetB) / (400), ((float)(0))));
+            this.transform.localPosition = new Vector3(0, 0.85F, 0) + new Vector3(@global.ShakeOffsetA / 400, @global.ShakeOffsetB / 400, 0);
         // While paused, shake is dropped and the camera sits at rest height.
         if (@global.pause)
-            this.transform.localPosition = new Vector3(((float)(0)), ((float)(0.85F)), ((float)(0)));
+            this.transform.localPosition = new Vector3(0, 0.85F, 0);
         // The integer Random.Range excludes its upper bound, so the index stays within
         // 0..length-1.
         this.SoundIndex = Random.Range(0, this.sound.length);
         // The playtime gate keeps a new clip from starting while one plays, and requires both the
         // source and the chosen clip to exist.
-        if ((bool)globalCamera.activate == g && !this.playtime && (bool)(UnityEngine.Object)this.audio_Source && (bool)(UnityEngine.Object)this.sound[this.SoundIndex])
+        if (globalCamera.activate && !this.playtime && this.audio_Source && (UnityEngine.Object)this.sound[this.SoundIndex])
         {
             StartCoroutine(this.playsound(this.audio_Source, (AudioClip)this.sound[this.SoundIndex]));
         }
@@ -81,11 +80,11 @@ public class globalCamera : MonoBehaviour
     /// </summary>
     public virtual IEnumerator playsound(AudioSource auds, AudioClip sound)
     {
-        this.playtime = ((bool)(true));
+        this.playtime = true;
         auds.clip = sound;
         auds.Play();
         yield return new WaitForSeconds(sound.length + 0.01F);
-        this.playtime = ((bool)(false));
+        this.playtime = false;
     }
 
     public virtual void Main()

@@ -14,14 +14,14 @@ public class gravity : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        if (GUI.Button(new Rect(((float)(70)), ((float)(10)), ((float)(50)), ((float)(50))), String.Empty))
-            Physics.gravity = new Vector3(((float)(0)), ((float)(10)), ((float)(0)));
-        if (GUI.Button(new Rect(((float)(10)), ((float)(70)), ((float)(50)), ((float)(50))), String.Empty))
-            Physics.gravity = new Vector3((-10F), ((float)(0)), ((float)(0)));
-        if (GUI.Button(new Rect(((float)(70)), ((float)(70)), ((float)(50)), ((float)(50))), String.Empty))
-            Physics.gravity = new Vector3(((float)(0)), (-10F), ((float)(0)));
-        if (GUI.Button(new Rect(((float)(130)), ((float)(70)), ((float)(50)), ((float)(50))), String.Empty))
-            Physics.gravity = new Vector3(((float)(10)), ((float)(0)), ((float)(0)));
+        if (GUI.Button(new Rect(70, 10, 50, 50), String.Empty))
+            Physics.gravity = new Vector3(0, 10, 0);
+        if (GUI.Button(new Rect(10, 70, 50, 50), String.Empty))
+            Physics.gravity = new Vector3(-10, 0, 0);
+        if (GUI.Button(new Rect(70, 70, 50, 50), String.Empty))
+            Physics.gravity = new Vector3(0, -10, 0);
+        if (GUI.Button(new Rect(130, 70, 50, 50), String.Empty))
+            Physics.gravity = new Vector3(10, 0, 0);
     }
 
     public virtual void Main()

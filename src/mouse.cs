@@ -24,23 +24,23 @@ public class mouse : MonoBehaviour
             MainMenu.mouse = PlayerPrefs.GetFloat("mouse");
             // Yaw accumulates without bounds; only pitch is clamped. Both scale by the sensitivity
             // in SaveData.options[3].
-            rotationX = ((float)(((float)(this.rotationX)) + ((((float)(Input.GetAxis("Mouse X"))) * ((float)(SaveData.options[3]))))));
-            rotationY = ((float)(((float)(this.rotationY)) + ((((float)(Input.GetAxis("Mouse Y"))) * ((float)(SaveData.options[3]))))));
+            rotationX = this.rotationX + Input.GetAxis("Mouse X") * (float)SaveData.options[3];
+            rotationY = this.rotationY + Input.GetAxis("Mouse Y") * (float)SaveData.options[3];
             rotationY = Mathf.Clamp(rotationY, this.minimumY, this.maximumY);
             // Pitch is negated so moving the mouse up tilts the view up. Shake adds (A+C)/50 and
             // (B+D)/50 degrees, so A=10 and C=15 add 0.5.
             if (!@global.pause)
-                this.transform.localEulerAngles = (new Vector3((-this.rotationY), (this.rotationX) * (this.HorizontalScale), ((float)(0)))) + (new Vector3((@global.ShakeOffsetA) / (50) + (@global.ShakeOffsetC) / (50), (@global.ShakeOffsetB) / (50) + (@global.ShakeOffsetD) / (50), ((float)(0))));
+                this.transform.localEulerAngles = new Vector3(-this.rotationY, this.rotationX * this.HorizontalScale, 0) + new Vector3(@global.ShakeOffsetA / 50 + @global.ShakeOffsetC / 50, @global.ShakeOffsetB / 50 + @global.ShakeOffsetD / 50, 0);
             if (@global.pause)
-                this.transform.localEulerAngles = new Vector3((-this.rotationY), (this.rotationX) * (this.HorizontalScale), ((float)(0)));
+                this.transform.localEulerAngles = new Vector3(-this.rotationY, this.rotationX * this.HorizontalScale, 0);
         }
     }
 
     public virtual void Start()
     {
         // Freezing rotation keeps physics from turning the body while this script sets its angles.
-        if ((bool)(UnityEngine.Object)this.rigidbody)
-            this.rigidbody.freezeRotation = ((bool)(true));
+        if (this.rigidbody)
+            this.rigidbody.freezeRotation = true;
     }
 
     public virtual void Main()

@@ -35,8 +35,7 @@ public class PlatformTimer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (IsRunning == flag)
+		if (IsRunning)
 		{
 			// IsRunning is cleared inside the coroutine so at most one tick waits at a time.
 			StartCoroutine_Auto(TimeEndA());
@@ -45,8 +44,7 @@ public class PlatformTimer : MonoBehaviour
 
 	public virtual IEnumerator TimeEndA()
 	{
-		bool flag = true;
-		if (bore == flag)
+		if (bore)
 		{
 			IsRunning = false;
 			yield return new WaitForSeconds(0.1f);

@@ -16,14 +16,11 @@ public class PushBody : MonoBehaviour
 		if (hit.collider.attachedRigidbody != null && characterController.isGrounded && !(characterController.velocity.magnitude >= 18f) && !(characterController.velocity.magnitude <= 2f))
 		{
 			// A random multiplier between 2.5 and 3.5 varies the push strength.
-			float num = UnityEngine.Random.Range(2.5f, 3.5f);
+			float pushStrength = UnityEngine.Random.Range(2.5f, 3.5f);
 			// Kinematic bodies and downward hits steeper than -0.1 are skipped.
 			if (!(attachedRigidbody == null) && !attachedRigidbody.isKinematic && !(hit.moveDirection.y < -0.1f))
 			{
-				Rigidbody rigidbody = attachedRigidbody;
-				Vector3 velocity = hit.moveDirection;
-				velocity = new Vector3(velocity.x, hit.moveDirection.y, hit.moveDirection.z);
-				rigidbody.velocity = velocity * num;
+				attachedRigidbody.velocity = hit.moveDirection * pushStrength;
 			}
 		}
 	}

@@ -17,9 +17,8 @@ public class RandomTumbler : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Runs once: a random tilt of 5 to 59 degrees on X, applied after a Z turn of 0 to 359.
-		if (IsFirstRun == flag)
+		if (IsFirstRun)
 		{
 			SpinAngleX = UnityEngine.Random.Range(5, 60);
 			SpinAngleZ = UnityEngine.Random.Range(0, 360);

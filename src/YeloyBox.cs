@@ -43,11 +43,10 @@ public class YeloyBox : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Moves only after the player has entered and while bonusTrop is clear.
-		if (!global.bonusTrop && ora == flag)
+		if (!global.bonusTrop && ora)
 		{
-			object direction = this.positione[om];
+			object direction = positione[om];
 			if (!rotate)
 			{
 				// Direction is untyped here, so the multiply is dispatched at run time.
@@ -63,9 +62,9 @@ public class YeloyBox : MonoBehaviour
 	public virtual void Main()
 	{
 		// Slot order matches the random index chosen on entry.
-		this.positione[0] = pos1;
-		this.positione[1] = pos2;
-		this.positione[2] = pos3;
-		this.positione[3] = pos4;
+		positione[0] = pos1;
+		positione[1] = pos2;
+		positione[2] = pos3;
+		positione[3] = pos4;
 	}
 }

@@ -75,41 +75,41 @@ public class SaveData : MonoBehaviour
 		// 0.
 		for (int i = 1; i < 7; i++)
 		{
-			int num = UnityEngine.Random.Range(1, 999999);
-			int value = 0 * num + num;
-			streamWriter.WriteLine(num);
-			streamWriter.WriteLine(value);
+			int key = UnityEngine.Random.Range(1, 999999);
+			int stored = 0 * key + key;
+			streamWriter.WriteLine(key);
+			streamWriter.WriteLine(stored);
 		}
 		// Seven statistics pairs follow six progress pairs.
 		for (int j = 1; j < 8; j++)
 		{
-			int num2 = UnityEngine.Random.Range(1, 999999);
-			int value2 = 0 * num2 + num2;
-			streamWriter.WriteLine(num2);
-			streamWriter.WriteLine(value2);
+			int key = UnityEngine.Random.Range(1, 999999);
+			int stored = 0 * key + key;
+			streamWriter.WriteLine(key);
+			streamWriter.WriteLine(stored);
 		}
 		// Three tables of eleven scores each.
-		for (int k = 1; k < 4; k++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int l = 1; l < 12; l++)
+			for (int row = 1; row < 12; row++)
 			{
-				int num3 = UnityEngine.Random.Range(1, 999999);
-				int value3 = 0 * num3 + num3;
-				streamWriter.WriteLine(num3);
-				streamWriter.WriteLine(value3);
+				int key = UnityEngine.Random.Range(1, 999999);
+				int stored = 0 * key + key;
+				streamWriter.WriteLine(key);
+				streamWriter.WriteLine(stored);
 			}
 		}
 		// Dates and names follow in the same table-then-row order.
-		for (int m = 1; m < 4; m++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int n = 1; n < 12; n++)
+			for (int row = 1; row < 12; row++)
 			{
 				streamWriter.WriteLine("00/00/0000");
 			}
 		}
-		for (int num4 = 1; num4 < 4; num4++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num5 = 1; num5 < 12; num5++)
+			for (int row = 1; row < 12; row++)
 			{
 				streamWriter.WriteLine("-");
 			}
@@ -124,29 +124,29 @@ public class SaveData : MonoBehaviour
 		Debug.Log("Запись сохранения");
 		// One bubble pass per table moves larger scores toward row 1; the index is row times 10
 		// plus table.
-		int num = 3;
-		while (num > 0)
+		int sortTable = 3;
+		while (sortTable > 0)
 		{
-			int num2 = 11;
-			while (num2 > 1)
+			int sortRow = 11;
+			while (sortRow > 1)
 			{
 				// A single pass places only the highest score first; lower rows may stay unsorted.
-				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", point[num2 * 10 + num], point[num2 * 10 + num - 10])))
+				if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", point[sortRow * 10 + sortTable], point[sortRow * 10 + sortTable - 10])))
 				{
-					object obj = point[num2 * 10 + num];
-					point[num2 * 10 + num] = point[num2 * 10 + num - 10];
-					point[num2 * 10 + num - 10] = obj;
+					object swapPoint = point[sortRow * 10 + sortTable];
+					point[sortRow * 10 + sortTable] = point[sortRow * 10 + sortTable - 10];
+					point[sortRow * 10 + sortTable - 10] = swapPoint;
 					// Names and dates move with their score to keep rows aligned.
-					object obj2 = names[num2 * 10 + num];
-					names[num2 * 10 + num] = names[num2 * 10 + num - 10];
-					names[num2 * 10 + num - 10] = obj2;
-					object obj3 = date[num2 * 10 + num];
-					date[num2 * 10 + num] = date[num2 * 10 + num - 10];
-					date[num2 * 10 + num - 10] = obj3;
+					object swapName = names[sortRow * 10 + sortTable];
+					names[sortRow * 10 + sortTable] = names[sortRow * 10 + sortTable - 10];
+					names[sortRow * 10 + sortTable - 10] = swapName;
+					object swapDate = date[sortRow * 10 + sortTable];
+					date[sortRow * 10 + sortTable] = date[sortRow * 10 + sortTable - 10];
+					date[sortRow * 10 + sortTable - 10] = swapDate;
 				}
-				num2--;
+				sortRow--;
 			}
-			num--;
+			sortTable--;
 		}
 		StreamWriter streamWriter = new StreamWriter("save.dob");
 		streamWriter.WriteLine(version.ToString(CultureInfo.InvariantCulture));
@@ -167,41 +167,41 @@ public class SaveData : MonoBehaviour
 		for (int l = 1; l < 7; l++)
 		{
 			// A new random key each save; e.g. value 4 with key 10 stores 10 and 50.
-			int num3 = UnityEngine.Random.Range(1, 1000);
+			int key = UnityEngine.Random.Range(1, 1000);
 			// Keys stay below 1000, so value times key fits an int for values up to two million.
-			int value = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", progress[l], num3), num3));
-			streamWriter.WriteLine(num3);
-			streamWriter.WriteLine(value);
+			int stored = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", progress[l], key), key));
+			streamWriter.WriteLine(key);
+			streamWriter.WriteLine(stored);
 		}
 		for (int m = 1; m < 8; m++)
 		{
-			int num4 = UnityEngine.Random.Range(1, 1000);
-			int value2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", statistics[m], num4), num4));
-			streamWriter.WriteLine(num4);
-			streamWriter.WriteLine(value2);
+			int key = UnityEngine.Random.Range(1, 1000);
+			int stored = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", statistics[m], key), key));
+			streamWriter.WriteLine(key);
+			streamWriter.WriteLine(stored);
 		}
-		for (int n = 1; n < 4; n++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num5 = 1; num5 < 12; num5++)
+			for (int row = 1; row < 12; row++)
 			{
-				int num6 = UnityEngine.Random.Range(1, 1000);
-				int value3 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", point[num5 * 10 + n], num6), num6));
-				streamWriter.WriteLine(num6);
-				streamWriter.WriteLine(value3);
+				int key = UnityEngine.Random.Range(1, 1000);
+				int stored = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", point[row * 10 + table], key), key));
+				streamWriter.WriteLine(key);
+				streamWriter.WriteLine(stored);
 			}
 		}
-		for (int num7 = 1; num7 < 4; num7++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num8 = 1; num8 < 12; num8++)
+			for (int row = 1; row < 12; row++)
 			{
-				streamWriter.WriteLine(date[num8 * 10 + num7]);
+				streamWriter.WriteLine(date[row * 10 + table]);
 			}
 		}
-		for (int num9 = 1; num9 < 4; num9++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num10 = 1; num10 < 12; num10++)
+			for (int row = 1; row < 12; row++)
 			{
-				streamWriter.WriteLine(names[num10 * 10 + num9]);
+				streamWriter.WriteLine(names[row * 10 + table]);
 			}
 		}
 		streamWriter.Flush();
@@ -232,44 +232,44 @@ public class SaveData : MonoBehaviour
 		}
 		for (int l = 1; l < 7; l++)
 		{
-			int num = int.Parse(streamReader.ReadLine());
-			int num2 = int.Parse(streamReader.ReadLine());
+			int key = int.Parse(streamReader.ReadLine());
+			int stored = int.Parse(streamReader.ReadLine());
 			// Decodes (stored minus key) divided by key; a remainder means a tampered pair and
 			// yields 0.
-			int num3 = (num2 - num) % num;
-			progress[l] = ((num3 != 0) ? 0 : ((num2 - num) / num));
+			int remainder = (stored - key) % key;
+			progress[l] = ((remainder != 0) ? 0 : ((stored - key) / key));
 		}
 		for (int m = 1; m < 8; m++)
 		{
-			int num4 = int.Parse(streamReader.ReadLine());
-			int num5 = int.Parse(streamReader.ReadLine());
-			int num6 = (num5 - num4) % num4;
-			statistics[m] = ((num6 != 0) ? 0 : ((num5 - num4) / num4));
+			int key = int.Parse(streamReader.ReadLine());
+			int stored = int.Parse(streamReader.ReadLine());
+			int remainder = (stored - key) % key;
+			statistics[m] = ((remainder != 0) ? 0 : ((stored - key) / key));
 		}
-		for (int n = 1; n < 4; n++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num7 = 1; num7 < 12; num7++)
+			for (int row = 1; row < 12; row++)
 			{
 				// A key of 0 would make the remainder throw, since keys are written as at least 1.
-				int num8 = int.Parse(streamReader.ReadLine());
-				int num9 = int.Parse(streamReader.ReadLine());
-				int num10 = (num9 - num8) % num8;
+				int key = int.Parse(streamReader.ReadLine());
+				int stored = int.Parse(streamReader.ReadLine());
+				int remainder = (stored - key) % key;
 				// Scores go back to row times 10 plus table, matching WriteSave.
-				point[num7 * 10 + n] = ((num10 != 0) ? 0 : ((num9 - num8) / num8));
+				point[row * 10 + table] = ((remainder != 0) ? 0 : ((stored - key) / key));
 			}
 		}
-		for (int num11 = 1; num11 < 4; num11++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num12 = 1; num12 < 12; num12++)
+			for (int row = 1; row < 12; row++)
 			{
-				date[num12 * 10 + num11] = streamReader.ReadLine();
+				date[row * 10 + table] = streamReader.ReadLine();
 			}
 		}
-		for (int num13 = 1; num13 < 4; num13++)
+		for (int table = 1; table < 4; table++)
 		{
-			for (int num14 = 1; num14 < 12; num14++)
+			for (int row = 1; row < 12; row++)
 			{
-				names[num14 * 10 + num13] = streamReader.ReadLine();
+				names[row * 10 + table] = streamReader.ReadLine();
 			}
 		}
 		streamReader.Close();

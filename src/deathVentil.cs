@@ -9,10 +9,10 @@ public class deathVentil : MonoBehaviour {
 	/// Only a collider tagged triggerTag counts. The else pairs with the training check, so other
 	/// colliders do nothing.
 	/// </summary>
-	public virtual void OnTriggerEnter (Collider other) {var isTrue = (true);
+	public virtual void OnTriggerEnter (Collider other) {
 		
 		if (other.gameObject.tag == triggerTag)
-		if (MainMenu.tren == isTrue)
+		if (MainMenu.tren)
 		global.resp = true;else {
 		// Outside training mode, opens the results window and requests a save. FailReason 5 marks
 		// this hazard.

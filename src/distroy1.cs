@@ -27,10 +27,10 @@ public class distroy1 : MonoBehaviour {
 	/// <summary>
 	/// Same end-of-run handling as deathVentil, except FailReason 3 marks this hazard.
 	/// </summary>
-	public virtual void OnTriggerEnter (Collider other) {var isTrue = (true);
+	public virtual void OnTriggerEnter (Collider other) {
 		
 		if (other.gameObject.tag == triggerTag)
-		if (MainMenu.tren == isTrue)
+		if (MainMenu.tren)
 		global.resp = true;else {
 		MainMenu.widows = 4;
 		MainMenu.MainWindowTarget = 75;

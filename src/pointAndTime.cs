@@ -2,19 +2,18 @@ using UnityEngine;
 
 [System.Serializable]
 public class pointAndTime : MonoBehaviour {
-    private bool bla;
+    private bool firstEntry;
     public int points;
     public int time;
     public int namber;
     public int namberSegmentPlayer;
-    public pointAndTime() { bla = true; }
+    public pointAndTime() { firstEntry = true; }
     public virtual void Start() { namberSegmentPlayer = global.namberSegment; }
     public virtual void OnTriggerEnter(Collider other) {
-        bool c = true;
         if (other.gameObject.tag == "Player") {
-            // bla is cleared after the first pass, so points, time and the respawn point are
+            // firstEntry is cleared after the first pass, so points, time and the respawn point are
             // awarded only once per checkpoint.
-            if (bla == c) {
+            if (firstEntry) {
                 global.namberSegmentPlayer = namberSegmentPlayer;
                 namber = global.numberInt;
                 global.positionRespBoolaen = true;
@@ -33,7 +32,7 @@ public class pointAndTime : MonoBehaviour {
                 // positionRespBoolaen is true only during this call and is false again before it
                 // returns.
                 global.positionRespBoolaen = false;
-                bla = false;
+                firstEntry = false;
             }
             // A stored segment more than one past this checkpoint means the player is driving
             // backwards.

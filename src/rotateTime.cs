@@ -6,5 +6,5 @@ public class rotateTime : MonoBehaviour {
     /// <summary>
     /// pos is in degrees per second on each axis, so rotation does not depend on frame rate.
     /// </summary>
-    public virtual void Update() { transform.Rotate((pos * Time.deltaTime)); }
+    public virtual void Update() { transform.Rotate(pos * Time.deltaTime); }
 }

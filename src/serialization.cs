@@ -91,13 +91,13 @@ public class tests : MonoBehaviour
     {
         Values.Add(7);
         // Each line prints the count and the last added element; after four adds, Values[1] is 4.
-        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[-1 + (Values.length)]);
+        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[Values.length - 1]);
         Values.Add(4);
-        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[-1 + (Values.length)]);
+        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[Values.length - 1]);
         Values.Add(5);
-        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[-1 + (Values.length)]);
+        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[Values.length - 1]);
         Values.Add(8);
-        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[-1 + (Values.length)] + " " + Values[1]);
+        print("" + RuntimeServices.op_Addition(Values.length, " ") + Values[Values.length - 1] + " " + Values[1]);
         print(Application.dataPath);
     }
     public virtual  void Main()
@@ -110,7 +110,7 @@ public class tests : MonoBehaviour
         {
             SaveData.WriteSave();
         }
-        if (GUI.Button(new Rect(5,(5) + (30),180,30), "Чтение"))
+        if (GUI.Button(new Rect(5,5 + 30,180,30), "Чтение"))
         {
             // Reads the save only if the file exists, and otherwise creates a new one.
             if (System.IO.File.Exists("save.dob"))
@@ -122,9 +122,9 @@ public class tests : MonoBehaviour
                 SaveData.CreateSave();
             }
         }
-        GUI.Label(new Rect(5,(5) + (60),400,100), "" + System.IO.File.Exists("save.dob"));
-        GUI.Label(new Rect(5,(5) + (60) + (30),400,100), "" + SaveData.version);
-        if (GUI.Button(new Rect(5,Screen.height - (30) - (5),180,30), "меню"))
+        GUI.Label(new Rect(5,5 + 60,400,100), "" + System.IO.File.Exists("save.dob"));
+        GUI.Label(new Rect(5,5 + 60 + 30,400,100), "" + SaveData.version);
+        if (GUI.Button(new Rect(5,Screen.height - 30 - 5,180,30), "меню"))
         {
             Application.LoadLevel(1);
         }
@@ -132,51 +132,48 @@ public class tests : MonoBehaviour
     static public void WriteData()
     {
         playerDataPath = playerDataName;
-        System.IO.StreamWriter s = new System.IO.StreamWriter(playerDataPath) ;
-        UnityScript.Lang.Array s2 = new UnityScript.Lang.Array() ;
-        s2[0] =  0 ;
+        System.IO.StreamWriter writer = new System.IO.StreamWriter(playerDataPath) ;
+        UnityScript.Lang.Array values = new UnityScript.Lang.Array() ;
+        values[0] =  0 ;
         // Writes exactly 100 pairs of lines; ReadData reads the same count, so the two loops must
         // change together.
         for (int i=0; i<100; i++)
         {
-            s2[i] =  i ;
-            int rnd = UnityEngine.Random.Range(1,999999) ;
-            // The stored value is i*rnd + rnd; for i = 3 and rnd = 1000 that is 4000, and ReadData
-            // recovers 3 as (4000-1000)/1000. A large rnd times i can exceed int range and wrap.
-            int re = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", s2[i], rnd), rnd)) ;
-            s.WriteLine(rnd);
-            s.WriteLine(re);
+            values[i] =  i ;
+            int key = UnityEngine.Random.Range(1,999999) ;
+            // The stored value is i*key + key; for i = 3 and key = 1000 that is 4000, and ReadData
+            // recovers 3 as (4000-1000)/1000.
+            int stored = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", values[i], key), key)) ;
+            writer.WriteLine(key);
+            writer.WriteLine(stored);
         }
-        s.Flush();
-        s.Close();
+        writer.Flush();
+        writer.Close();
     }
     static public void ReadData()
     {
         playerDataPath = playerDataName;
-        using System.IO.StreamReader s = System.IO.File.OpenText(playerDataPath) ;
-        UnityScript.Lang.Array r = new UnityScript.Lang.Array() ;
+        using System.IO.StreamReader reader = System.IO.File.OpenText(playerDataPath) ;
+        UnityScript.Lang.Array values = new UnityScript.Lang.Array() ;
         for (int i=0; i<100; i++)
         {
-            string a1 = s.ReadLine() ;
-            string a2 = s.ReadLine() ;
-            int b1 = int.Parse(a1) ;
-            int b2 = int.Parse(a2) ;
-            // Each pair is read back as (rnd, i*rnd + rnd), so (b2 - b1) % b1 is zero for pairs
-            // written by WriteData; b1 == 0 throws DivideByZeroException here.
-            int ost = (b2 - b1)%b1;
-            if (ost != 0)
+            int key = int.Parse(reader.ReadLine()) ;
+            int stored = int.Parse(reader.ReadLine()) ;
+            // Each pair is read back as (key, i*key + key), so (stored - key) % key is zero for pairs
+            // written by WriteData; key == 0 throws DivideByZeroException here.
+            int remainder = (stored - key)%key;
+            if (remainder != 0)
             {
                 // Any pair that does not divide evenly records 0 rather than failing.
-                r[i] =  0 ;
+                values[i] =  0 ;
             }
             else
             {
-                int z = (b2-b1)/b1;
-                r[i] =  z ;
+                values[i] =  (stored-key)/key ;
             }
-            Debug.Log("Строка " + RuntimeServices.op_Addition(RuntimeServices.op_Addition(i, ": "), r[i]));
+            Debug.Log("Строка " + RuntimeServices.op_Addition(RuntimeServices.op_Addition(i, ": "), values[i]));
         }
-        s.Close();
+        reader.Close();
         Debug.Log("" + "Строка 100: " + Results[0]);
     }
 }
@@ -352,8 +349,7 @@ public class TimedDropper : MonoBehaviour
     }
     public virtual  void Update()
     {
-        bool a = true;
-        if (CanStep == a)
+        if (CanStep)
         {
             // Descend clears CanStep before it yields, so only one step runs per second even
             // though Update starts a coroutine whenever CanStep is true.
@@ -361,9 +357,9 @@ public class TimedDropper : MonoBehaviour
         }
         // time stays at 2 for a whole second of frames, so SpawnAllowed limits the spawn to one
         // instance.
-        if (time == 2 && SpawnAllowed == a)
+        if (time == 2 && SpawnAllowed)
         {
-            UnityEngine.GameObject x = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("wwa") ,  new Vector3( 0,  10,  -2) ,  new Quaternion( 0,  0.7f,  0,  0.7f)) as UnityEngine.GameObject));
+            UnityEngine.Object.Instantiate(Resources.Load("wwa") ,  new Vector3( 0,  10,  -2) ,  new Quaternion( 0,  0.7f,  0,  0.7f));
             SpawnAllowed = false;
         }
         if (time == 0)
@@ -374,13 +370,9 @@ public class TimedDropper : MonoBehaviour
     public virtual  IEnumerator Descend()
     {
         CanStep = false;
-        float y = transform.localPosition.y - 0.1f;
-        float z = y;
-        Vector3 d = transform.localPosition;
-        float a = z;
-        d.y = a;
-        Vector3 b = d;
-        transform.localPosition = b;
+        Vector3 position = transform.localPosition;
+        position.y -= 0.1f;
+        transform.localPosition = position;
         // Counts down once per step; with Start setting 5, the prefab spawns after three steps and
         // the object is destroyed after five.
         time--;

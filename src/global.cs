@@ -439,12 +439,11 @@ public class @global : MonoBehaviour
 	
 	public virtual void OnGUI ()
 	{
-		bool isTrue = true;
 		SpeedFunction ();
 		// OnGUI runs more than once per frame, once per GUI event. Each coroutine clears its own
 		// flag on entry and sets it again when it finishes, so only one copy of each runs at a
 		// time. Without the flag, copies would stack and the effect would speed up.
-		if (IsOffsetUpdating == isTrue) {
+		if (IsOffsetUpdating) {
 			StartCoroutine (XYGUI ());
 		}
 		
@@ -539,10 +538,10 @@ public class @global : MonoBehaviour
 		 
 		// Stamina runs 0–170 and 170 / 16 gives slot 10. The bonus bar uses bonusTime / 19, and
 		// the state bar uses state / 10 + 20, where 0–100 maps to 20–30.
-		GUI.DrawTexture (new Rect (0 + OffsetX, Screen.height - Screen.height / 5 + OffsetY, Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [(int)(SprintStamina / 16)]);
+		GUI.DrawTexture (new Rect (0 + OffsetX, Screen.height - Screen.height / 5 + OffsetY, Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [SprintStamina / 16]);
 		 
 		GUI.DrawTexture (new Rect (0 + OffsetX, Screen.height - Screen.height / 5 + OffsetY, Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [speedGUI + 20]);
-		GUI.DrawTexture (new Rect (Screen.width + OffsetX, Screen.height - Screen.height / 5 + OffsetY, -Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [(int)(bonusTime / 19)]);
+		GUI.DrawTexture (new Rect (Screen.width + OffsetX, Screen.height - Screen.height / 5 + OffsetY, -Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [bonusTime / 19]);
 		GUI.DrawTexture (new Rect (Screen.width + OffsetX, Screen.height - Screen.height / 5 + OffsetY, -Screen.height / 5 * 3, Screen.height / 5), (Texture)GUIinf [(int)(state / 10 + 20)]);
 
 		if (TimeDigit3 < 10 && TimeDigit3 > -1 && activ && !MainMenu.tren) {
@@ -606,21 +605,21 @@ public class @global : MonoBehaviour
 
 		Info ();
 
-		if (timerBoolaen == isTrue) {
+		if (timerBoolaen) {
 				StartCoroutine (Timer ());
 		}
 		
-		if (timerBoolaenA == isTrue) {
+		if (timerBoolaenA) {
 				StartCoroutine (TimerA ());
 		}
 		
 		// While this flag is set, the respawn point follows the player every call.
-		if (positionRespBoolaen == isTrue) {
+		if (positionRespBoolaen) {
 			positionResp = transform.position;
 			rotationResp = transform.rotation;
 		}
 		
-		if (resp == isTrue) {
+		if (resp) {
 				transform.rotation = rotationResp;
 				// Respawn puts the player 3 units above the saved point and sets state to 20.
 				transform.position = positionResp + new Vector3(0, 3, 0);
@@ -643,9 +642,9 @@ public class @global : MonoBehaviour
 				GUI.Box (new Rect (Screen.width / 2 - 100, Screen.height / 2 - 120, 200, 200), "Пауза", boxStyle);
 				GUI.Label (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 95, 180, 30), "музыка", style);
 				// Music volume ranges from 0 to 0.1 and sound effects from 0 to 0.3.
-				SaveData.options [1] = (float)GUI.HorizontalSlider (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 75, 180, 30), System.Convert.ToSingle (SaveData.options [1]), 0f, 0.1f, sliderStyle, toggleStyle);
+				SaveData.options [1] = GUI.HorizontalSlider (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 75, 180, 30), System.Convert.ToSingle (SaveData.options [1]), 0f, 0.1f, sliderStyle, toggleStyle);
 				GUI.Label (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 50, 180, 30), "звуки", style);
-				SaveData.options [2] = (float)GUI.HorizontalSlider (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 30, 180, 30), System.Convert.ToSingle (SaveData.options [2]), 0f, 0.3f, sliderStyle, toggleStyle);
+				SaveData.options [2] = GUI.HorizontalSlider (new Rect (Screen.width / 2 - 90, Screen.height / 2 - 30, 180, 30), System.Convert.ToSingle (SaveData.options [2]), 0f, 0.3f, sliderStyle, toggleStyle);
 				if (GUI.Button (new Rect (Screen.width / 2 - 90, Screen.height / 2 + 0, 180, 30), "Продолжить", buttonStyle)) {
 						audio.PlayOneShot (sound1, System.Convert.ToSingle (SaveData.options [2]));
 						pause = false;
@@ -672,7 +671,7 @@ public class @global : MonoBehaviour
 		
 		// While loading is set, every OnGUI call draws the loading image, writes what the run
 		// counted (the menu rereads the save) and requests level 1 again.
-		if (loading == isTrue) {
+		if (loading) {
 				GUI.DrawTexture (new Rect (Screen.width / 2 - Screen.height, 0, Screen.height * 2, Screen.height), loadingImage);
 				SaveData.WriteSave ();
 				Application.LoadLevel (1);
@@ -705,8 +704,7 @@ public class @global : MonoBehaviour
 	
 	public virtual void GUIinfAnim ()
 	{
-		bool isTrue = true;
-		if (GUIinfF == isTrue) {
+		if (GUIinfF) {
 			StartCoroutine (GUIinfAnimA ());}
 		
 		if (rgTexture == null) rgTexture = new Texture2D (1, 1);
@@ -813,7 +811,6 @@ public class @global : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-		bool isTrue = true;
 		
 		transformPosition = transform.position;
 		
@@ -968,7 +965,7 @@ public class @global : MonoBehaviour
 		}
 		
 		 
-		if (ShiftReady == isTrue && activ == isTrue) {
+		if (ShiftReady && activ) {
 			StartCoroutine (Shift1 ());	
 			StartCoroutine (Shift2 ());
 		}
@@ -977,7 +974,7 @@ public class @global : MonoBehaviour
 			SprintStamina = 0;
 			IsSprinting = false;
 			CharacterMotor.an = 1;
-			if (activ == isTrue && Input.GetKey (KeyCode.LeftShift)) {
+			if (activ && Input.GetKey (KeyCode.LeftShift)) {
 				guiTextInfText = "ускорение иссякло";
 				guiTextInfColor = new Color (0.7f, 0.1f, 0.1f, 1);
 				guiTextInfA = 1;
@@ -998,15 +995,15 @@ public class @global : MonoBehaviour
 			SprintStateCode = 101;
 		}
 		
-		if (IsTimeTicking == isTrue) {
+		if (IsTimeTicking) {
 			StartCoroutine (TimeEnd ());
 		}
 		
-		if (speedC == isTrue) {
+		if (speedC) {
 			StartCoroutine (SpeedFunctionA ());
 		}
 		
-		if (blue == isTrue && blue1 == isTrue) {
+		if (blue && blue1) {
 				StartCoroutine (Blue ());
 		}
 		
@@ -1041,10 +1038,9 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator SpeedFunctionA ()
 	{
-		bool isTrue = true;
 		speedC = false;
 		
-		if (blueGBoolean == isTrue && blueGInt < 10) {
+		if (blueGBoolean && blueGInt < 10) {
 			blueGInt++;
 		}
 		if (blueGBoolean == false && blueGInt > 0) {
@@ -1092,8 +1088,7 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator Shift1 ()
 	{
-		bool isTrue = true;
-		if (IsSprinting == isTrue && MainMenu.tren == false) {
+		if (IsSprinting && MainMenu.tren == false) {
 			// Shift1 and Shift2 share ShiftReady, and IsSprinting decides which one runs. Sprint
 			// drains 5 every 0.05 s, about 100 per second, so full stamina lasts about 1.7 s.
 			ShiftReady = false;	
@@ -1193,7 +1188,6 @@ public class @global : MonoBehaviour
 	
 	public virtual void State ()
 	{
-		bool isTrue = true;
 		
 		// The pixel is written with the stateTextureFloat from the previous call, and the new
 		// value is computed afterwards. The pause menu's 0.15 therefore shows on the next call's
@@ -1211,7 +1205,7 @@ public class @global : MonoBehaviour
 		}
 		
 		CharacterMotor.stateCM = state;
-	if (stateBoolean == isTrue) {
+	if (stateBoolean) {
 			StartCoroutine (StateOn ());
 		}
 		if (!(state <= 0) && !(state >= 100)) {
@@ -1241,10 +1235,9 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator StateOn ()
 	{
-		bool isTrue = true;
 		// stateActiv is set only when state is inside 0–100. Once set, state falls by 1 every 0.01
 		// s, which the clamps below keep at 0 or above.
-		if (stateActiv == isTrue) {
+		if (stateActiv) {
 			stateBoolean = false;
 			yield return new WaitForSeconds (0.01f);
 			state -= 1;
@@ -1254,8 +1247,7 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator TimeEnd ()
 	{
-		bool isTrue = true;
-		if (activ == isTrue && MainMenu.tren == false) {
+		if (activ && MainMenu.tren == false) {
 			IsTimeTicking = false;
 			// With bonusBonusTime at 1, one unit of time passes every 0.1 s. Bonus 6 sets 0.6, so
 			// the clock runs faster; bonus 7 sets 1.7, so it runs slower.
@@ -1263,7 +1255,7 @@ public class @global : MonoBehaviour
 			time = time - 1;
 			timeN = timeN + 1;
 			infoTime = infoTime - 1;
-			if (activ1 == isTrue) {
+			if (activ1) {
 				points = points + 1;
 			}
 			IsTimeTicking = true;
@@ -1271,7 +1263,7 @@ public class @global : MonoBehaviour
 		
 		// time reaching 0 ends the run with FailReason 2. Score is awarded as points / 7; for
 		// example, 700 points give 100.
-		if (time == 0 && activ == isTrue) {
+		if (time == 0 && activ) {
 			MainMenu.widows = 4;
 			MainMenu.MainWindowTarget = 75;
 			MainMenu.BoxTitle = "Итоги";
@@ -1313,7 +1305,7 @@ public class @global : MonoBehaviour
 		// respawns the player; otherwise it ends the run with FailReason 1.
 		if (!(padenie.y >= -50)) {
 			
-			if(MainMenu.tren == isTrue){
+			if(MainMenu.tren){
 				resp = true;
 				CharacterMotor.padenie = false;
 			}else{
@@ -1335,8 +1327,7 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator Timer ()
 	{
-		bool isTrue = true;
-		if (activ == isTrue) {
+		if (activ) {
 			timerBoolaen = false;
 			yield return new WaitForSeconds (0.1f);
 			timerInt += 1;		
@@ -1360,13 +1351,12 @@ public class @global : MonoBehaviour
 	
 	public virtual void Bonus ()
 	{
-		bool isTrue = true;
 		BonusAll ();
-		if (bonusActiv1 == isTrue) {
+		if (bonusActiv1) {
 			StartCoroutine (BonusTime ());
 		}
 		
-		if (bonusTimeInfoBoolean == isTrue) {
+		if (bonusTimeInfoBoolean) {
 			StartCoroutine (BonusTimeInfo ());
 		}
 		// bonusN of −1 means a bonus was picked up but not yet rolled. It is exempt from this
@@ -1398,8 +1388,7 @@ public class @global : MonoBehaviour
 	
 	public virtual IEnumerator BonusTime ()
 	{
-		bool isTrue = true;
-		if (bonusActiv == isTrue) {
+		if (bonusActiv) {
 			bonusActiv1 = false;
 			yield return new WaitForSeconds (0.05f);
 			bonusTime = bonusTime-2;
@@ -1412,14 +1401,13 @@ public class @global : MonoBehaviour
 				if (bonusTimeInfoInt > 0) {
 						bonusTimeInfoBoolean = false;
 						yield return new WaitForSeconds (1);
-						bonusTimeInfoInt = (int)(bonusTimeInfoInt + 1);
+						bonusTimeInfoInt = bonusTimeInfoInt + 1;
 						bonusTimeInfoBoolean = true;
 				}
 	}
 	
 	public virtual void BonusAll ()
 	{
-		bool isTrue = true;
 		if (bonusN == 0) {
 			bonusImg = 300;
 			bonusTimeInfoInt = 0;
@@ -1427,14 +1415,14 @@ public class @global : MonoBehaviour
 		// bonusActivSpeed is a one-shot latch. Each branch applies its start effects only while it
 		// is true and then clears it. The per-frame modifiers (ao, ap, bonusBonusTime, bonusTrop)
 		// are reapplied on every call while bonusN holds.
-		if (bonusN == -1 && bonusActivSpeed == isTrue) {
+		if (bonusN == -1 && bonusActivSpeed) {
 			bonusTimeInfoInt = 0;
 			bonusActivSpeed = true;
 			// The int overload excludes the upper bound, so the roll is 1 to 8, one per branch
 			// below.
-			bonusN = ((int)(Random.Range (1, 9))); 
+			bonusN = Random.Range (1, 9); 
 		}
-		if (bonusN == 1 && bonusActivSpeed == isTrue) {
+		if (bonusN == 1 && bonusActivSpeed) {
 			SprintStamina = 169;
 			rgTextureColor = new Color (0.1f, 0.7f, 0.1f, 0);
 			rgTextureFloat = 0.25f;
@@ -1446,7 +1434,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 2) {
 			bonusImg = 18;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				// bonusTime falls by 2 every 0.05 s, so 200 lasts about 5 s. On the bar, 200 / 19
@@ -1464,7 +1452,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 3) {
 			bonusImg = 19;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				bonusTime = 200;
@@ -1478,7 +1466,7 @@ public class @global : MonoBehaviour
 			}
 			CharacterMotor.ao = 0.7f;
 		}
-		if (bonusN == 4 && bonusActivSpeed == isTrue) {
+		if (bonusN == 4 && bonusActivSpeed) {
 			time = time + 25;
 			rgTextureColor = new Color (0.1f, 0.1f, 0.7f, 0);
 			rgTextureFloat = 0.25f;
@@ -1490,7 +1478,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 5) {
 			bonusImg = 18;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				bonusTime = 200;
@@ -1506,7 +1494,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 6) {
 			bonusImg = 19;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				bonusTime = 200;
@@ -1522,7 +1510,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 7) {
 			bonusImg = 18;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				bonusTime = 200;
@@ -1538,7 +1526,7 @@ public class @global : MonoBehaviour
 		}
 		if (bonusN == 8) {
 			bonusImg = 17;
-			if (bonusActivSpeed == isTrue) {
+			if (bonusActivSpeed) {
 				bonusActivA = true;
 				bonusActiv = true;
 				bonusTime = 200;

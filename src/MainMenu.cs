@@ -328,7 +328,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         @global.activ = false;
         IsAnimated = @global.AnimAActive;
         MainTarget = 10;
-        HighlightColor = new UnityEngine.Color((float)1, (float)1, (float)1, (float)1);
+        HighlightColor = new UnityEngine.Color(1, 1, 1, 1);
         globalCamera.activate = false;
         helpBoxN = 0;
         helpBoxActivate = false;
@@ -369,14 +369,13 @@ public class MainMenu : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        bool isOn = true;
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)95, (float)400, (float)100), string.Empty + UnityEngine.Input.mousePosition.x + " " + UnityEngine.Input.mousePosition.y);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(5, 95, 400, 100), string.Empty + UnityEngine.Input.mousePosition.x + " " + UnityEngine.Input.mousePosition.y);
         @event = UnityEngine.Event.current;
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)(UnityEngine.Screen.height / 2), (float)100, (float)100), string.Empty);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(5, UnityEngine.Screen.height / 2, 100, 100), string.Empty);
         Window1();
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)1, (float)1, (float)100, (float)20), string.Empty);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)5, (float)5, (float)100, (float)20), string.Empty);
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)5, (float)(UnityEngine.Screen.height - MainWindowOffset), (float)200, (float)(MainWindowOffset - 5)), BoxTitle, boxStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(1, 1, 100, 20), string.Empty);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(5, 5, 100, 20), string.Empty);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(5, UnityEngine.Screen.height - MainWindowOffset, 200, MainWindowOffset - 5), BoxTitle, boxStyle);
         audioSource = this.audio;
         // easy3 scales the stored difficulty (1 to 3) by 100; for example, "hard" (3) gives 300.
         easy3 = System.Convert.ToInt32(SaveData.optionsInt[1]) * 100;
@@ -392,25 +391,25 @@ public class MainMenu : UnityEngine.MonoBehaviour
         {
             PlayerTarget = 0;
         }
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 205 + PlayerOffset), (float)30, (float)200, (float)65), string.Empty, boxStyle);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width - 205 + PlayerOffset, 30, 200, 65), string.Empty, boxStyle);
         if (!playerBoolean)
         {
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 195 + PlayerOffset), (float)40, (float)180, (float)45), string.Empty + SaveData.player, buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 195 + PlayerOffset, 40, 180, 45), string.Empty + SaveData.player, buttonStyle))
                 playerBoolean = true;
         }
         if (playerBoolean)
         {
             // Names are capped at 21 characters. The name is written to disk only when the confirm
             // button is pressed.
-            SaveData.player = UnityEngine.GUI.TextField(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 195 + PlayerOffset), (float)40, (float)180, (float)20), SaveData.player, 21, textFieldStyle);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 195 + PlayerOffset), (float)65, (float)180, (float)20), "готово", buttonStyle))
+            SaveData.player = UnityEngine.GUI.TextField(new UnityEngine.Rect(UnityEngine.Screen.width - 195 + PlayerOffset, 40, 180, 20), SaveData.player, 21, textFieldStyle);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 195 + PlayerOffset, 65, 180, 20), "готово", buttonStyle))
             {
                 SaveData.WriteSave();
                 playerBoolean = false;
             }
         }
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)(-400 + GameOffset), (float)(UnityEngine.Screen.height - MainWindowOffset - 155), (float)200, (float)145), "игра", boxStyle);
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(-390 + GameOffset), (float)(UnityEngine.Screen.height - MainWindowOffset - 130), (float)180, (float)30), "обычная", buttonStyle))
+        UnityEngine.GUI.Box(new UnityEngine.Rect(-400 + GameOffset, UnityEngine.Screen.height - MainWindowOffset - 155, 200, 145), "игра", boxStyle);
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(-390 + GameOffset, UnityEngine.Screen.height - MainWindowOffset - 130, 180, 30), "обычная", buttonStyle))
         {
             tren = false;
             @global.segmentsModeChange = true;
@@ -418,10 +417,10 @@ public class MainMenu : UnityEngine.MonoBehaviour
             // level 2.
             loading = true;
         }
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(-390 + GameOffset), (float)(UnityEngine.Screen.height - MainWindowOffset - 90), (float)180, (float)30), "задания", buttonStyle))
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(-390 + GameOffset, UnityEngine.Screen.height - MainWindowOffset - 90, 180, 30), "задания", buttonStyle))
         {
         }
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(-390 + GameOffset), (float)(UnityEngine.Screen.height - MainWindowOffset - 50), (float)180, (float)30), "тренировочная", buttonStyle))
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(-390 + GameOffset, UnityEngine.Screen.height - MainWindowOffset - 50, 180, 30), "тренировочная", buttonStyle))
         {
             tren = true;
             @global.segmentsModeChange = true;
@@ -434,11 +433,11 @@ public class MainMenu : UnityEngine.MonoBehaviour
             DifficultyTarget = UnityEngine.Screen.height - MainWindowOffset - 155;
         else
             DifficultyTarget = UnityEngine.Screen.height * 2;
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)215, (float)DifficultyOffset, (float)200, (float)115), "сложность", boxStyle);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(215, DifficultyOffset, 200, 115), "сложность", boxStyle);
         // The grid index is rebuilt from the save every pass, so the stored value (1..3) is the
         // only source of truth. The index is 0..2.
         selectionEasyInt = System.Convert.ToInt32(SaveData.optionsInt[1]) - 1;
-        selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)225, (float)(DifficultyOffset + 20), (float)180, (float)85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
+        selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(225, DifficultyOffset + 20, 180, 85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
         // The previous selection is cached so the click sound plays once per change rather than
         // every frame. The same pattern repeats for every grid and toggle below.
         if (selectionEasySoundInt == selectionEasyInt)
@@ -456,7 +455,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
             // GameTarget on every event. The same held-key behaviour applies to Tab and Escape
             // below.
             if (!tren)
-                if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 225), (float)180, (float)50), "Играть", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 225, 180, 50), "Играть", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
                 {
                     this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                     if (GameTarget == 0)
@@ -465,28 +464,28 @@ public class MainMenu : UnityEngine.MonoBehaviour
                         GameTarget = 0;
                 }
             // In training mode this button skips the game-mode box and starts the level directly.
-            if (tren == isOn)
-                if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 225), (float)180, (float)50), "Тренироваться", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
+            if (tren)
+                if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 225, 180, 50), "Тренироваться", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
                 {
                     this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                     @global.segmentsModeChange = true;
                     loading = true;
                 }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 165), (float)180, (float)30), "Рекорды и достижения", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 165, 180, 30), "Рекорды и достижения", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 1;
                 MainWindowTarget = UnityEngine.Screen.height - 30;
                 BoxTitle = "Результаты";
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 125), (float)180, (float)30), "Настройки и Помощь", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 125, 180, 30), "Настройки и Помощь", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 2;
                 MainWindowTarget = UnityEngine.Screen.height - 30;
                 BoxTitle = "Настройки";
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 85), (float)180, (float)30), "Авторы", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 85, 180, 30), "Авторы", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 3;
@@ -494,7 +493,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 BoxTitle = "Ссылки";
                 CreditsTitle = "Авторы";
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Выход", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Выход", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Application.Quit();
@@ -510,7 +509,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows == 1 && MainWindowOffset == MainWindowTarget)
         {
-            records = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)15, (float)55, (float)180, (float)100), records, selectionRecordsStrings, 1, selectionStyle);
+            records = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(15, 55, 180, 100), records, selectionRecordsStrings, 1, selectionStyle);
             if (recordsSoundInt == records)
             {
             }
@@ -537,7 +536,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 RecordsTarget = UnityEngine.Screen.height * 2;
                 AchievementsTarget = UnityEngine.Screen.height * 2;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 0;
@@ -555,8 +554,8 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         // The records, achievements and statistics panels are drawn every pass even when off
         // screen; only their offsets hide them.
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(30 + RecordsOffset), (float)590, (float)260), string.Empty, boxStyle);
-        selectionRecordsEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)230, (float)(40 + RecordsOffset), (float)550, (float)30), selectionRecordsEasyInt, selectionRecordsEasyStrings, 3, selectionStyle);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + RecordsOffset, 590, 260), string.Empty, boxStyle);
+        selectionRecordsEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(230, 40 + RecordsOffset, 550, 30), selectionRecordsEasyInt, selectionRecordsEasyStrings, 3, selectionStyle);
         if (selectionRecordsEasySoundInt == selectionRecordsEasyInt)
         {
         }
@@ -574,51 +573,51 @@ public class MainMenu : UnityEngine.MonoBehaviour
             easy4 = 2;
         if (selectionRecordsEasyInt == 2)
             easy4 = 1;
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(80 + RecordsOffset), (float)20, (float)20), "1", style2);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 80 + RecordsOffset, 20, 20), "1", style2);
         // The save arrays are untyped, so the Label overload is resolved at run time through
         // UnityRuntimeServices.Invoke.
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(80 + RecordsOffset), (float)200, (float)20), SaveData.names[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(80 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(80 + RecordsOffset), (float)80, (float)20), SaveData.date[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(100 + RecordsOffset), (float)20, (float)20), "2", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(100 + RecordsOffset), (float)200, (float)20), SaveData.names[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(100 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(100 + RecordsOffset), (float)80, (float)20), SaveData.date[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(120 + RecordsOffset), (float)20, (float)20), "3", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(120 + RecordsOffset), (float)200, (float)20), SaveData.names[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(120 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(120 + RecordsOffset), (float)80, (float)20), SaveData.date[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(140 + RecordsOffset), (float)20, (float)20), "4", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(140 + RecordsOffset), (float)200, (float)20), SaveData.names[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(140 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(140 + RecordsOffset), (float)80, (float)20), SaveData.date[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(160 + RecordsOffset), (float)20, (float)20), "5", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(160 + RecordsOffset), (float)200, (float)20), SaveData.names[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(160 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(160 + RecordsOffset), (float)80, (float)20), SaveData.date[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(180 + RecordsOffset), (float)20, (float)20), "6", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(180 + RecordsOffset), (float)200, (float)20), SaveData.names[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(180 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(180 + RecordsOffset), (float)80, (float)20), SaveData.date[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(200 + RecordsOffset), (float)20, (float)20), "7", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(200 + RecordsOffset), (float)200, (float)20), SaveData.names[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(200 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(200 + RecordsOffset), (float)80, (float)20), SaveData.date[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(220 + RecordsOffset), (float)20, (float)20), "8", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(220 + RecordsOffset), (float)200, (float)20), SaveData.names[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(220 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(220 + RecordsOffset), (float)80, (float)20), SaveData.date[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(240 + RecordsOffset), (float)20, (float)20), "9", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(240 + RecordsOffset), (float)200, (float)20), SaveData.names[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(240 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(240 + RecordsOffset), (float)80, (float)20), SaveData.date[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)240, (float)(260 + RecordsOffset), (float)20, (float)20), "10", style2);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)300, (float)(260 + RecordsOffset), (float)200, (float)20), SaveData.names[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)580, (float)(260 + RecordsOffset), (float)50, (float)20), string.Empty + SaveData.point[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)700, (float)(260 + RecordsOffset), (float)80, (float)20), SaveData.date[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(30 + AchievementsOffset), (float)200, (float)290), "достижения", boxStyle);
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)415, (float)(30 + AchievementsOffset), (float)385, (float)260), "описание достижения", boxStyle);
-        selectionDosInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)215, (float)(60 + AchievementsOffset), (float)190, (float)255), selectionDosInt, selectionDosStrings, 3, selectionStyle2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 80 + RecordsOffset, 200, 20), SaveData.names[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 80 + RecordsOffset, 50, 20), string.Empty + SaveData.point[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 80 + RecordsOffset, 80, 20), SaveData.date[10 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 100 + RecordsOffset, 20, 20), "2", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 100 + RecordsOffset, 200, 20), SaveData.names[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 100 + RecordsOffset, 50, 20), string.Empty + SaveData.point[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 100 + RecordsOffset, 80, 20), SaveData.date[20 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 120 + RecordsOffset, 20, 20), "3", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 120 + RecordsOffset, 200, 20), SaveData.names[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 120 + RecordsOffset, 50, 20), string.Empty + SaveData.point[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 120 + RecordsOffset, 80, 20), SaveData.date[30 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 140 + RecordsOffset, 20, 20), "4", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 140 + RecordsOffset, 200, 20), SaveData.names[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 140 + RecordsOffset, 50, 20), string.Empty + SaveData.point[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 140 + RecordsOffset, 80, 20), SaveData.date[40 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 160 + RecordsOffset, 20, 20), "5", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 160 + RecordsOffset, 200, 20), SaveData.names[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 160 + RecordsOffset, 50, 20), string.Empty + SaveData.point[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 160 + RecordsOffset, 80, 20), SaveData.date[50 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 180 + RecordsOffset, 20, 20), "6", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 180 + RecordsOffset, 200, 20), SaveData.names[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 180 + RecordsOffset, 50, 20), string.Empty + SaveData.point[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 180 + RecordsOffset, 80, 20), SaveData.date[60 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 200 + RecordsOffset, 20, 20), "7", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 200 + RecordsOffset, 200, 20), SaveData.names[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 200 + RecordsOffset, 50, 20), string.Empty + SaveData.point[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 200 + RecordsOffset, 80, 20), SaveData.date[70 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 220 + RecordsOffset, 20, 20), "8", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 220 + RecordsOffset, 200, 20), SaveData.names[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 220 + RecordsOffset, 50, 20), string.Empty + SaveData.point[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 220 + RecordsOffset, 80, 20), SaveData.date[80 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 240 + RecordsOffset, 20, 20), "9", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 240 + RecordsOffset, 200, 20), SaveData.names[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 240 + RecordsOffset, 50, 20), string.Empty + SaveData.point[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 240 + RecordsOffset, 80, 20), SaveData.date[90 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Label(new UnityEngine.Rect(240, 260 + RecordsOffset, 20, 20), "10", style2);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(300, 260 + RecordsOffset, 200, 20), SaveData.names[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(580, 260 + RecordsOffset, 50, 20), string.Empty + SaveData.point[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(700, 260 + RecordsOffset, 80, 20), SaveData.date[100 + easy4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + AchievementsOffset, 200, 290), "достижения", boxStyle);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(415, 30 + AchievementsOffset, 385, 260), "описание достижения", boxStyle);
+        selectionDosInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(215, 60 + AchievementsOffset, 190, 255), selectionDosInt, selectionDosStrings, 3, selectionStyle2);
         if (selectionDosSoundInt == selectionDosInt)
         {
         }
@@ -627,7 +626,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
             selectionDosSoundInt = selectionDosInt;
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
         }
-        UnityEngine.Rect curA = new UnityEngine.Rect((float)535, (float)(50 + AchievementsOffset), (float)140, (float)140);
+        UnityEngine.Rect curA = new UnityEngine.Rect(535, 50 + AchievementsOffset, 140, 140);
         // progressD is 1000 for locked and 2000 for unlocked. Icon i lives at progressT[i +
         // progressD]. progressD is updated only further down this pass, after it has already been
         // read, so the description lags one pass behind a selection change.
@@ -635,52 +634,52 @@ public class MainMenu : UnityEngine.MonoBehaviour
         if (!(curU is UnityEngine.Texture))
             curU = Boo.Lang.Runtime.RuntimeServices.Coerce(curU, typeof(UnityEngine.Texture));
         UnityEngine.GUI.DrawTexture(curA, (UnityEngine.Texture)curU);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)415, (float)(200 + AchievementsOffset), (float)385, (float)20), string.Empty + progressA[progressD], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)415, (float)(230 + AchievementsOffset), (float)385, (float)20), "Наименование: " + progressB[selectionDosInt], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)415, (float)(260 + AchievementsOffset), (float)385, (float)20), "Условие: " + progressC[selectionDosInt + progressD], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(415, 200 + AchievementsOffset, 385, 20), string.Empty + progressA[progressD], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(415, 230 + AchievementsOffset, 385, 20), "Наименование: " + progressB[selectionDosInt], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(415, 260 + AchievementsOffset, 385, 20), "Условие: " + progressC[selectionDosInt + progressD], style2 }, typeof(UnityEngine.MonoBehaviour));
         // Achievements 0 to 4 unlock at total points of 500, 2500, 10000, 30000 and 100000
         // (statistics[1]). Each check both draws the icon and, when that cell is selected, sets
         // progressD.
         if (System.Convert.ToInt32(SaveData.statistics[1]) < 500)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture1a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture1a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture1);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture1);
         if (selectionDosInt == 0)
             if (System.Convert.ToInt32(SaveData.statistics[1]) < 500)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.statistics[1]) < 2500)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture2a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture2a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture2);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture2);
         if (selectionDosInt == 1)
             if (System.Convert.ToInt32(SaveData.statistics[1]) < 2500)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.statistics[1]) < 10000)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture3a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture3a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(65 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture3);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 65 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture3);
         if (selectionDosInt == 2)
             if (System.Convert.ToInt32(SaveData.statistics[1]) < 10000)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.statistics[1]) < 30000)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture4a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture4a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture4);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture4);
         if (selectionDosInt == 3)
             if (System.Convert.ToInt32(SaveData.statistics[1]) < 30000)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.statistics[1]) < 100000)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture5a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture5a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture5);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture5);
         if (selectionDosInt == 4)
             if (System.Convert.ToInt32(SaveData.statistics[1]) < 100000)
                 progressD = 1000;
@@ -689,9 +688,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         // Achievement 5 compares total distance (statistics[2]) with 35000, matching the "35 km"
         // text in progressC.
         if (System.Convert.ToInt32(SaveData.statistics[2]) < 35000)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture6a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture6a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(130 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture6);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 130 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture6);
         if (selectionDosInt == 5)
             if (System.Convert.ToInt32(SaveData.statistics[2]) < 35000)
                 progressD = 1000;
@@ -701,54 +700,54 @@ public class MainMenu : UnityEngine.MonoBehaviour
         // elsewhere: for example, on a run longer than 1000 m, or by the end-reason checks in the
         // summary.
         if (System.Convert.ToInt32(SaveData.progress[1]) == 0)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture7a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture7a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture7);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture7);
         if (selectionDosInt == 6)
             if (System.Convert.ToInt32(SaveData.progress[1]) == 0)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.progress[2]) == 0)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture8a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture8a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)285, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture8);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(285, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture8);
         if (selectionDosInt == 7)
             if (System.Convert.ToInt32(SaveData.progress[2]) == 0)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.progress[4]) == 0)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture9a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture9a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)350, (float)(195 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture9);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 195 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture9);
         if (selectionDosInt == 8)
             if (System.Convert.ToInt32(SaveData.progress[4]) == 0)
                 progressD = 1000;
             else
                 progressD = 2000;
         if (System.Convert.ToInt32(SaveData.progress[6]) == 0)
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(260 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture10a);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 260 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture10a);
         else
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)220, (float)(260 + AchievementsOffset), (float)50, (float)50), (UnityEngine.Texture)dosTexture10);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(220, 260 + AchievementsOffset, 50, 50), (UnityEngine.Texture)dosTexture10);
         if (selectionDosInt == 9)
             if (System.Convert.ToInt32(SaveData.progress[6]) == 0)
                 progressD = 1000;
             else
                 progressD = 2000;
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(30 + StatisticsOffset), (float)590, (float)440), string.Empty, boxStyle);
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(40 + StatisticsOffset), (float)570, (float)30), "Всего набрано очков - " + SaveData.statistics[1], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(60 + StatisticsOffset), (float)570, (float)30), "Всего пройденно расстояния - " + SaveData.statistics[2] + "м", style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(80 + StatisticsOffset), (float)570, (float)30), "Всего забегов - " + SaveData.statistics[3], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(100 + StatisticsOffset), (float)570, (float)30), "Собрано бонусов - " + SaveData.statistics[4], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(120 + StatisticsOffset), (float)570, (float)30), "Пройдено чекпоинтов - " + SaveData.statistics[5], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(140 + StatisticsOffset), (float)570, (float)30), "Пройдено спецсегментов - " + SaveData.statistics[6], style2 }, typeof(UnityEngine.MonoBehaviour));
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)220, (float)(160 + StatisticsOffset), (float)570, (float)30), "Cпецсегментов не пройдено - " + SaveData.statistics[7], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + StatisticsOffset, 590, 440), string.Empty, boxStyle);
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 40 + StatisticsOffset, 570, 30), "Всего набрано очков - " + SaveData.statistics[1], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 60 + StatisticsOffset, 570, 30), "Всего пройденно расстояния - " + SaveData.statistics[2] + "м", style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 80 + StatisticsOffset, 570, 30), "Всего забегов - " + SaveData.statistics[3], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 100 + StatisticsOffset, 570, 30), "Собрано бонусов - " + SaveData.statistics[4], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 120 + StatisticsOffset, 570, 30), "Пройдено чекпоинтов - " + SaveData.statistics[5], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 140 + StatisticsOffset, 570, 30), "Пройдено спецсегментов - " + SaveData.statistics[6], style2 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(220, 160 + StatisticsOffset, 570, 30), "Cпецсегментов не пройдено - " + SaveData.statistics[7], style2 }, typeof(UnityEngine.MonoBehaviour));
         if (widows == 2 && MainWindowOffset == MainWindowTarget)
         {
             // The target is re-asserted every pass while settings are open.
             MainWindowTarget = UnityEngine.Screen.height - 30;
-            selectionOptionsInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)15, (float)55, (float)180, (float)65), selectionOptionsInt, selectionOptionsStrings, 1, selectionStyle);
+            selectionOptionsInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(15, 55, 180, 65), selectionOptionsInt, selectionOptionsStrings, 1, selectionStyle);
             if (selectionOptionsSoundInt == selectionOptionsInt)
             {
             }
@@ -759,7 +758,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
             }
             if (selectionOptionsInt == 0)
                 SettingsTarget = 0;
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 // Both the save file and PlayerPrefs are flushed when leaving settings.
@@ -772,14 +771,14 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows != 2)
             SettingsTarget = UnityEngine.Screen.height * 2;
-        UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(30 + SettingsOffset), (float)570, (float)160), "Настройки", boxStyle);
+        UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + SettingsOffset, 570, 160), "Настройки", boxStyle);
         // The resolution list is drawn only while the panel is open. Every size button closes it.
         if (ResolutionMenuOpen)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)210, (float)(195 + SettingsOffset), (float)570, (float)255), "разрешение экрана", boxStyle);
+            UnityEngine.GUI.Box(new UnityEngine.Rect(210, 195 + SettingsOffset, 570, 255), "разрешение экрана", boxStyle);
             // The fullscreen toggle writes optionsBoolean[2], and SetResolution below takes it
             // through FullscreenEnabled.
-            SaveData.optionsBoolean[2] = UnityEngine.GUI.Toggle(new UnityEngine.Rect((float)590, (float)(420 + SettingsOffset), (float)180, (float)20), (bool)SaveData.optionsBoolean[2], "На весь экран", toggleStyle);
+            SaveData.optionsBoolean[2] = UnityEngine.GUI.Toggle(new UnityEngine.Rect(590, 420 + SettingsOffset, 180, 20), (bool)SaveData.optionsBoolean[2], "На весь экран", toggleStyle);
             FullscreenEnabled = (bool)SaveData.optionsBoolean[2];
             if (amSoundInt == (bool)SaveData.optionsBoolean[2])
             {
@@ -789,8 +788,8 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 amSoundInt = ((bool)SaveData.optionsBoolean[2]);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
             }
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)220, (float)(225 + SettingsOffset), (float)180, (float)30), "4x3", style3);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(245 + SettingsOffset), (float)180, (float)20), "800x600", buttonStyle))
+            UnityEngine.GUI.Label(new UnityEngine.Rect(220, 225 + SettingsOffset, 180, 30), "4x3", style3);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 245 + SettingsOffset, 180, 20), "800x600", buttonStyle))
             {
                 // RandomSlot gets a value in 0..5 and is not read anywhere in this class.
                 RandomSlot = UnityEngine.Random.Range(0, 6);
@@ -798,128 +797,128 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 UnityEngine.Screen.SetResolution(800, 600, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(270 + SettingsOffset), (float)180, (float)20), "1024x768", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 270 + SettingsOffset, 180, 20), "1024x768", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1024, 768, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(295 + SettingsOffset), (float)180, (float)20), "1152x864", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 295 + SettingsOffset, 180, 20), "1152x864", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1152, 864, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(320 + SettingsOffset), (float)180, (float)20), "1280x960", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 320 + SettingsOffset, 180, 20), "1280x960", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1280, 960, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(345 + SettingsOffset), (float)180, (float)20), "1400x1050", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 345 + SettingsOffset, 180, 20), "1400x1050", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1400, 1050, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(370 + SettingsOffset), (float)180, (float)20), "1440x1080", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 370 + SettingsOffset, 180, 20), "1440x1080", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1440, 1080, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(395 + SettingsOffset), (float)180, (float)20), "1600x1200", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 395 + SettingsOffset, 180, 20), "1600x1200", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1600, 1200, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(420 + SettingsOffset), (float)180, (float)20), "2048x1536", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 420 + SettingsOffset, 180, 20), "2048x1536", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(2048, 1536, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)405, (float)(225 + SettingsOffset), (float)180, (float)30), "16x9", style3);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(245 + SettingsOffset), (float)180, (float)20), "854x480", buttonStyle))
+            UnityEngine.GUI.Label(new UnityEngine.Rect(405, 225 + SettingsOffset, 180, 30), "16x9", style3);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 245 + SettingsOffset, 180, 20), "854x480", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(854, 480, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(270 + SettingsOffset), (float)180, (float)20), "1024x576", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 270 + SettingsOffset, 180, 20), "1024x576", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1024, 576, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(295 + SettingsOffset), (float)180, (float)20), "1280x720", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 295 + SettingsOffset, 180, 20), "1280x720", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1280, 720, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(320 + SettingsOffset), (float)180, (float)20), "1366x768", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 320 + SettingsOffset, 180, 20), "1366x768", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1366, 768, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(345 + SettingsOffset), (float)180, (float)20), "1920x1080", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 345 + SettingsOffset, 180, 20), "1920x1080", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1920, 1080, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)405, (float)(370 + SettingsOffset), (float)180, (float)20), "2560x1440", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(405, 370 + SettingsOffset, 180, 20), "2560x1440", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(2560, 1440, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)590, (float)(225 + SettingsOffset), (float)180, (float)30), "16x10", style3);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)590, (float)(245 + SettingsOffset), (float)180, (float)20), "1280x800", buttonStyle))
+            UnityEngine.GUI.Label(new UnityEngine.Rect(590, 225 + SettingsOffset, 180, 30), "16x10", style3);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 245 + SettingsOffset, 180, 20), "1280x800", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1280, 800, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)590, (float)(270 + SettingsOffset), (float)180, (float)20), "1440x900", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 270 + SettingsOffset, 180, 20), "1440x900", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1440, 900, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)590, (float)(295 + SettingsOffset), (float)180, (float)20), "1680x1050", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 295 + SettingsOffset, 180, 20), "1680x1050", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1680, 1050, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)590, (float)(320 + SettingsOffset), (float)180, (float)20), "1920x1200", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 320 + SettingsOffset, 180, 20), "1920x1200", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Screen.SetResolution(1920, 1200, FullscreenEnabled);
                 ResolutionMenuOpen = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)590, (float)(345 + SettingsOffset), (float)180, (float)20), "2560x1600", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 345 + SettingsOffset, 180, 20), "2560x1600", buttonStyle))
             {
                 RandomSlot = UnityEngine.Random.Range(0, 6);
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -927,7 +926,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 ResolutionMenuOpen = false;
             }
         }
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)220, (float)(70 + SettingsOffset), (float)180, (float)30), "разрешение экрана", buttonStyle))
+        if (UnityEngine.GUI.Button(new UnityEngine.Rect(220, 70 + SettingsOffset, 180, 30), "разрешение экрана", buttonStyle))
         {
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
             if (ResolutionMenuOpen)
@@ -935,7 +934,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
             else
                 ResolutionMenuOpen = true;
         }
-        SaveData.optionsBoolean[1] = UnityEngine.GUI.Toggle(new UnityEngine.Rect((float)220, (float)(110 + SettingsOffset), (float)180, (float)20), (bool)SaveData.optionsBoolean[1], "тени (снижает FPS)", toggleStyle);
+        SaveData.optionsBoolean[1] = UnityEngine.GUI.Toggle(new UnityEngine.Rect(220, 110 + SettingsOffset, 180, 20), (bool)SaveData.optionsBoolean[1], "тени (снижает FPS)", toggleStyle);
         if (shadowSoundInt == (bool)SaveData.optionsBoolean[1])
         {
         }
@@ -944,19 +943,19 @@ public class MainMenu : UnityEngine.MonoBehaviour
             shadowSoundInt = ((bool)SaveData.optionsBoolean[1]);
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
         }
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)220, (float)(140 + SettingsOffset), (float)180, (float)30), "Чувствительность мыши", style3);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(220, 140 + SettingsOffset, 180, 30), "Чувствительность мыши", style3);
         // Mouse sensitivity ranges 3..16. The music slider caps at 0.1 and the effects slider at
         // 0.3, and options[2] is the volume passed to every PlayOneShot.
-        SaveData.options[3] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)220, (float)(160 + SettingsOffset), (float)180, (float)30), System.Convert.ToSingle(SaveData.options[3]), (float)3, (float)16, sliderStyle, toggleAStyle);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)405, (float)(60 + SettingsOffset), (float)180, (float)30), "музыка", style3);
-        SaveData.options[1] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)405, (float)(80 + SettingsOffset), (float)180, (float)30), System.Convert.ToSingle(SaveData.options[1]), (float)0, 0.1F, sliderStyle, toggleAStyle);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)405, (float)(105 + SettingsOffset), (float)180, (float)30), "звуки", style3);
-        SaveData.options[2] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect((float)405, (float)(125 + SettingsOffset), (float)180, (float)30), System.Convert.ToSingle(SaveData.options[2]), (float)0, 0.3F, sliderStyle, toggleAStyle);
-        UnityEngine.GUI.Label(new UnityEngine.Rect((float)590, (float)(60 + SettingsOffset), (float)180, (float)30), "сложность", style3);
+        SaveData.options[3] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(220, 160 + SettingsOffset, 180, 30), System.Convert.ToSingle(SaveData.options[3]), 3, 16, sliderStyle, toggleAStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(405, 60 + SettingsOffset, 180, 30), "музыка", style3);
+        SaveData.options[1] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(405, 80 + SettingsOffset, 180, 30), System.Convert.ToSingle(SaveData.options[1]), 0, 0.1F, sliderStyle, toggleAStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(405, 105 + SettingsOffset, 180, 30), "звуки", style3);
+        SaveData.options[2] = UnityEngine.GUI.HorizontalSlider(new UnityEngine.Rect(405, 125 + SettingsOffset, 180, 30), System.Convert.ToSingle(SaveData.options[2]), 0, 0.3F, sliderStyle, toggleAStyle);
+        UnityEngine.GUI.Label(new UnityEngine.Rect(590, 60 + SettingsOffset, 180, 30), "сложность", style3);
         // A second difficulty grid on the settings panel reads and writes the same stored value,
         // so the two grids stay in sync.
         selectionEasyInt = System.Convert.ToInt32(SaveData.optionsInt[1]) - 1;
-        selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect((float)590, (float)(80 + SettingsOffset), (float)180, (float)85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
+        selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(590, 80 + SettingsOffset, 180, 85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
         if (selectionEasySoundInt == selectionEasyInt)
         {
         }
@@ -968,24 +967,24 @@ public class MainMenu : UnityEngine.MonoBehaviour
         SaveData.optionsInt[1] = selectionEasyInt + 1;
         if (widows == 3 && MainWindowOffset == MainWindowTarget)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)215, (float)30, (float)(UnityEngine.Screen.width - 220), (float)220), "авторы", boxStyle);
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)((UnityEngine.Screen.width - 210) / 2 - 50 + 210), (float)50, (float)100, (float)100), (UnityEngine.Texture)image1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)((UnityEngine.Screen.width - 210) / 2 - 90), (float)160, (float)600, (float)20), "Идея и создание - drasalio.", style2);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)((UnityEngine.Screen.width - 210) / 2 - 90), (float)190, (float)600, (float)20), "Огромное спасибо сообществу GCC за помощь.", style2);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width - 60), (float)220, (float)50, (float)20), "v1.00", style2);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(215, 30, UnityEngine.Screen.width - 220, 220), "авторы", boxStyle);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((UnityEngine.Screen.width - 210) / 2 - 50 + 210, 50, 100, 100), (UnityEngine.Texture)image1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width - 210) / 2 - 90, 160, 600, 20), "Идея и создание - drasalio.", style2);
+            UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width - 210) / 2 - 90, 190, 600, 20), "Огромное спасибо сообществу GCC за помощь.", style2);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width - 60, 220, 50, 20), "v1.00", style2);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 0;
                 MainWindowTarget = 250;
                 BoxTitle = "Меню";
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)55, (float)180, (float)30), "Блог drasalio", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, 55, 180, 30), "Блог drasalio", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Application.OpenURL("http://drasalio.example/");
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)95, (float)180, (float)30), "скачать свежую версию", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, 95, 180, 30), "скачать свежую версию", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 UnityEngine.Application.OpenURL("http://drasalio.example/p/white-track_26.html");
@@ -995,9 +994,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         {
             // The command text is cleared whenever the box is not open, so a command matches only
             // while it is being typed.
-            password = UnityEngine.GUI.TextField(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 75), (float)180, (float)20), password, 21, textFieldStyle);
+            password = UnityEngine.GUI.TextField(new UnityEngine.Rect(15, UnityEngine.Screen.height - 75, 180, 20), password, 21, textFieldStyle);
             Commands();
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Назад", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 0;
@@ -1011,9 +1010,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         {
             // SaveRequested makes the run bookkeeping happen exactly once, even though this panel
             // redraws every pass. The flag is cleared only after WriteSave.
-            if (SaveRequested == isOn)
+            if (SaveRequested)
             {
-                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height), (float)0, (float)(UnityEngine.Screen.height * 2), (float)UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
+                UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height, 0, UnityEngine.Screen.height * 2, UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
                 points = @global.points;
                 distance = @global.distance;
                 // The total adds the two bonus sums; for example, 400 + 50 + 20 = 470.
@@ -1098,43 +1097,43 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 SaveData.WriteSave();
                 SaveRequested = false;
             }
-            if (tren == isOn)
+            if (tren)
                 trenText = "тренировочный (без сохранения данных)";
             else
                 trenText = "стандартный";
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 265), (float)500, (float)350), CreditsTitle, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, (float)(UnityEngine.Screen.height / 2 - 260), (float)(UnityEngine.Screen.width - 20), (float)50), string.Empty + textPohvala, style4);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)10, (float)(UnityEngine.Screen.height / 2 - 200), (float)(UnityEngine.Screen.width - 20), (float)50), "итоги " + SaveData.player, style3);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 180), (float)400, (float)30), "Причина :", style);
-            UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 180), (float)400, (float)30), " " + easy2, style1 }, typeof(UnityEngine.MonoBehaviour));
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 160), (float)400, (float)30), "Сложность :", style);
-            UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 160), (float)400, (float)30), " " + easy1, style1 }, typeof(UnityEngine.MonoBehaviour));
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 140), (float)400, (float)30), "Режим :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 140), (float)400, (float)30), " " + trenText, style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 120), (float)400, (float)30), "Пройденное расстояние :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 120), (float)400, (float)30), " " + distance + "м", style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 100), (float)400, (float)30), "Затраченное время :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 100), (float)400, (float)30), " " + @global.timeM + ":" + @global.timeS, style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 80), (float)400, (float)30), "Очки :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 300), (float)(UnityEngine.Screen.height / 2 - 80), (float)400, (float)30), "набрано :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 100), (float)(UnityEngine.Screen.height / 2 - 80), (float)400, (float)30), " " + points, style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 300), (float)(UnityEngine.Screen.height / 2 - 60), (float)400, (float)30), "за скорость :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 100), (float)(UnityEngine.Screen.height / 2 - 60), (float)400, (float)30), " +" + pointsB1, style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 300), (float)(UnityEngine.Screen.height / 2 - 40), (float)400, (float)30), "за пустой счётчик :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 100), (float)(UnityEngine.Screen.height / 2 - 40), (float)400, (float)30), " +" + pointsB2, style1);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 400), (float)(UnityEngine.Screen.height / 2 - 20), (float)400, (float)30), "Итого :", style);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2), (float)(UnityEngine.Screen.height / 2 - 20), (float)400, (float)30), " " + pointsAll, style1);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 110), (float)(UnityEngine.Screen.height / 2 + 45), (float)180, (float)30), "Повторить", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 265, 500, 350), CreditsTitle, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(10, UnityEngine.Screen.height / 2 - 260, UnityEngine.Screen.width - 20, 50), string.Empty + textPohvala, style4);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(10, UnityEngine.Screen.height / 2 - 200, UnityEngine.Screen.width - 20, 50), "итоги " + SaveData.player, style3);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 180, 400, 30), "Причина :", style);
+            UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 180, 400, 30), " " + easy2, style1 }, typeof(UnityEngine.MonoBehaviour));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 160, 400, 30), "Сложность :", style);
+            UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 160, 400, 30), " " + easy1, style1 }, typeof(UnityEngine.MonoBehaviour));
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 140, 400, 30), "Режим :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 140, 400, 30), " " + trenText, style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 120, 400, 30), "Пройденное расстояние :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 120, 400, 30), " " + distance + "м", style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 100, 400, 30), "Затраченное время :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 100, 400, 30), " " + @global.timeM + ":" + @global.timeS, style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 80, 400, 30), "Очки :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 300, UnityEngine.Screen.height / 2 - 80, 400, 30), "набрано :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 100, UnityEngine.Screen.height / 2 - 80, 400, 30), " " + points, style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 300, UnityEngine.Screen.height / 2 - 60, 400, 30), "за скорость :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 100, UnityEngine.Screen.height / 2 - 60, 400, 30), " +" + pointsB1, style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 300, UnityEngine.Screen.height / 2 - 40, 400, 30), "за пустой счётчик :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 100, UnityEngine.Screen.height / 2 - 40, 400, 30), " +" + pointsB2, style1);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 400, UnityEngine.Screen.height / 2 - 20, 400, 30), "Итого :", style);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2, UnityEngine.Screen.height / 2 - 20, 400, 30), " " + pointsAll, style1);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 110, UnityEngine.Screen.height / 2 + 45, 180, 30), "Повторить", buttonStyle) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.KeypadEnter))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 @global.segmentsModeChange = true;
                 // Both branches set loading, so IsAnimated has no effect here.
-                if (IsAnimated == isOn)
+                if (IsAnimated)
                     loading = true;
                 else
                     loading = true;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Меню", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Меню", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 widows = 0;
@@ -1144,7 +1143,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         // The skip button covers intro steps 101 to 112 and sends the player to the main menu.
         if (widows > 100 && widows < 113)
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)15, (float)(UnityEngine.Screen.height - 45), (float)180, (float)30), "Пропустить", buttonStyle) || UnityEngine.Input.GetKey("escape"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(15, UnityEngine.Screen.height - 45, 180, 30), "Пропустить", buttonStyle) || UnityEngine.Input.GetKey("escape"))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 option = 0;
@@ -1157,20 +1156,20 @@ public class MainMenu : UnityEngine.MonoBehaviour
         // same pass.
         if (widows == 100)
         {
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height), (float)0, (float)(UnityEngine.Screen.height * 2), (float)UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height, 0, UnityEngine.Screen.height * 2, UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
             UnityEngine.PlayerPrefs.DeleteAll();
             UnityEngine.PlayerPrefs.SetString("version", "alpha");
             widows = 101;
         }
         if (widows == 101)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 150), (float)500, (float)300), string.Empty, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 245), (float)(UnityEngine.Screen.height / 2 - 145), (float)490, (float)290), "Добро пожаловать в научно-исследовательскую корпорацию White track. White track - корпорация, предназначенная для создания идеального ИИ (искусственного интелекта). Наши программы и чипы используются во всём мире и уже преодолели планку 78% от всей продукции этого типа. Сообщите нам ваш позывной:", style2);
-            CallSign = UnityEngine.GUI.TextField(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 190), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), CallSign, 21, textFieldStyle);
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 150, 500, 300), string.Empty, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 245, UnityEngine.Screen.height / 2 - 145, 490, 290), "Добро пожаловать в научно-исследовательскую корпорацию White track. White track - корпорация, предназначенная для создания идеального ИИ (искусственного интелекта). Наши программы и чипы используются во всём мире и уже преодолели планку 78% от всей продукции этого типа. Сообщите нам ваш позывной:", style2);
+            CallSign = UnityEngine.GUI.TextField(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 190, UnityEngine.Screen.height / 2 + 100, 180, 30), CallSign, 21, textFieldStyle);
             // The call sign is written to PlayerPrefs on every pass while the field is shown, not
             // only when the player moves on.
             UnityEngine.PlayerPrefs.SetString("pozivnoy", CallSign);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 10), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Далее", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 10, UnityEngine.Screen.height / 2 + 100, 180, 30), "Далее", buttonStyle))
             {
                 widows = 102;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -1178,9 +1177,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows == 102)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 150), (float)500, (float)300), string.Empty, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 245), (float)(UnityEngine.Screen.height / 2 - 145), (float)490, (float)290), "Теперь, " + CallSign + ", вы оффициально зачислены в сотрудники корпорации White track. После некоторых уточнений вы сможете приступить к выполнению тестов. Наши тесты безопасны для вашего физического здоровья, в отличае от тестов корпорации Aperture Science.", style2);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 90), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Далее", buttonStyle))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 150, 500, 300), string.Empty, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 245, UnityEngine.Screen.height / 2 - 145, 490, 290), "Теперь, " + CallSign + ", вы оффициально зачислены в сотрудники корпорации White track. После некоторых уточнений вы сможете приступить к выполнению тестов. Наши тесты безопасны для вашего физического здоровья, в отличае от тестов корпорации Aperture Science.", style2);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 90, UnityEngine.Screen.height / 2 + 100, 180, 30), "Далее", buttonStyle))
             {
                 widows = 103;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -1188,9 +1187,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows == 103)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 150), (float)500, (float)300), string.Empty, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 245), (float)(UnityEngine.Screen.height / 2 - 145), (float)490, (float)290), "В наших тестах вам предстоит дистанционно управлять роботом-андроидом RAZ03v714. Результаты ваших забегов будут записаны и исследованы.", style2);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 90), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Далее", buttonStyle))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 150, 500, 300), string.Empty, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 245, UnityEngine.Screen.height / 2 - 145, 490, 290), "В наших тестах вам предстоит дистанционно управлять роботом-андроидом RAZ03v714. Результаты ваших забегов будут записаны и исследованы.", style2);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 90, UnityEngine.Screen.height / 2 + 100, 180, 30), "Далее", buttonStyle))
             {
                 widows = 104;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -1198,9 +1197,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows == 104)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 150), (float)500, (float)300), string.Empty, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 245), (float)(UnityEngine.Screen.height / 2 - 145), (float)490, (float)290), "К сожалению, связь с андроидом не идеальна из-за сложности самого андроида и особенностей камеры испытаний. Это и ещё некоторые детали вызывают помехи и колебания изображения.", style2);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 90), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Далее", buttonStyle))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 150, 500, 300), string.Empty, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 245, UnityEngine.Screen.height / 2 - 145, 490, 290), "К сожалению, связь с андроидом не идеальна из-за сложности самого андроида и особенностей камеры испытаний. Это и ещё некоторые детали вызывают помехи и колебания изображения.", style2);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 90, UnityEngine.Screen.height / 2 + 100, 180, 30), "Далее", buttonStyle))
             {
                 widows = 105;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -1208,9 +1207,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
         }
         if (widows == 105)
         {
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 250), (float)(UnityEngine.Screen.height / 2 - 150), (float)500, (float)300), string.Empty, boxStyle);
-            UnityEngine.GUI.Label(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 245), (float)(UnityEngine.Screen.height / 2 - 145), (float)490, (float)290), "Как вы желаете пройти вводный курс?", style2);
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - 190), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Меню", buttonStyle))
+            UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 250, UnityEngine.Screen.height / 2 - 150, 500, 300), string.Empty, boxStyle);
+            UnityEngine.GUI.Label(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 245, UnityEngine.Screen.height / 2 - 145, 490, 290), "Как вы желаете пройти вводный курс?", style2);
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 190, UnityEngine.Screen.height / 2 + 100, 180, 30), "Меню", buttonStyle))
             {
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
                 option = 0;
@@ -1218,12 +1217,12 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 MainWindowTarget = 235;
                 BoxTitle = "Меню";
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 + 10), (float)(UnityEngine.Screen.height / 2 + 100), (float)180, (float)30), "Подробное обучение", buttonStyle))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 + 10, UnityEngine.Screen.height / 2 + 100, 180, 30), "Подробное обучение", buttonStyle))
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
         }
         // The tip starts just past the right edge and moves left one pixel per InfTextA tick.
         // infText must be filled by Main first, or this index read fails.
-        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect((float)(UnityEngine.Screen.width + 10 + InfoScrollX), (float)5, (float)1600, (float)20), string.Empty + infText[InfoIndex], style1 }, typeof(UnityEngine.MonoBehaviour));
+        UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityEngine.GUI), "Label", new object[] { new UnityEngine.Rect(UnityEngine.Screen.width + 10 + InfoScrollX, 5, 1600, 20), string.Empty + infText[InfoIndex], style1 }, typeof(UnityEngine.MonoBehaviour));
         // When the countdown runs out, the next tip is chosen at random and scrolling restarts.
         // The countdown is 40 ticks of about one second each.
         if (infTime < 1)
@@ -1236,17 +1235,17 @@ public class MainMenu : UnityEngine.MonoBehaviour
         {
             // The flags make sure only one coroutine of each kind runs at a time, even though
             // OnGUI fires several times per frame.
-            if (infBoolean == isOn)
+            if (infBoolean)
                 StartCoroutine_Auto(InfText());
-            if (infBooleanA == isOn)
+            if (infBooleanA)
                 StartCoroutine_Auto(InfTextA());
         }
-        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Input.mousePosition.x, UnityEngine.Screen.height - UnityEngine.Input.mousePosition.y, (float)20, (float)30), (UnityEngine.Texture)cursor);
+        UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Input.mousePosition.x, UnityEngine.Screen.height - UnityEngine.Input.mousePosition.y, 20, 30), (UnityEngine.Texture)cursor);
         // Load runs after everything else is drawn, so the loading image shows on top. The save is
         // written first, as the run rereads it.
-        if (loading == isOn)
+        if (loading)
         {
-            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height), (float)0, (float)(UnityEngine.Screen.height * 2), (float)UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
+            UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - UnityEngine.Screen.height, 0, UnityEngine.Screen.height * 2, UnityEngine.Screen.height), (UnityEngine.Texture)loadingImage);
             SaveData.WriteSave();
             UnityEngine.Application.LoadLevel(2);
         }

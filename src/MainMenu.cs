@@ -440,10 +440,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(225, DifficultyOffset + 20, 180, 85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
         // The previous selection is cached so the click sound plays once per change rather than
         // every frame. The same pattern repeats for every grid and toggle below.
-        if (selectionEasySoundInt == selectionEasyInt)
-        {
-        }
-        else
+        if (selectionEasySoundInt != selectionEasyInt)
         {
             selectionEasySoundInt = selectionEasyInt;
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -510,10 +507,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         if (widows == 1 && MainWindowOffset == MainWindowTarget)
         {
             records = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(15, 55, 180, 100), records, selectionRecordsStrings, 1, selectionStyle);
-            if (recordsSoundInt == records)
-            {
-            }
-            else
+            if (recordsSoundInt != records)
             {
                 recordsSoundInt = records;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -556,10 +550,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         // screen; only their offsets hide them.
         UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + RecordsOffset, 590, 260), string.Empty, boxStyle);
         selectionRecordsEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(230, 40 + RecordsOffset, 550, 30), selectionRecordsEasyInt, selectionRecordsEasyStrings, 3, selectionStyle);
-        if (selectionRecordsEasySoundInt == selectionRecordsEasyInt)
-        {
-        }
-        else
+        if (selectionRecordsEasySoundInt != selectionRecordsEasyInt)
         {
             selectionRecordsEasySoundInt = selectionRecordsEasyInt;
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -618,10 +609,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         UnityEngine.GUI.Box(new UnityEngine.Rect(210, 30 + AchievementsOffset, 200, 290), "достижения", boxStyle);
         UnityEngine.GUI.Box(new UnityEngine.Rect(415, 30 + AchievementsOffset, 385, 260), "описание достижения", boxStyle);
         selectionDosInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(215, 60 + AchievementsOffset, 190, 255), selectionDosInt, selectionDosStrings, 3, selectionStyle2);
-        if (selectionDosSoundInt == selectionDosInt)
-        {
-        }
-        else
+        if (selectionDosSoundInt != selectionDosInt)
         {
             selectionDosSoundInt = selectionDosInt;
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -748,10 +736,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
             // The target is re-asserted every pass while settings are open.
             MainWindowTarget = UnityEngine.Screen.height - 30;
             selectionOptionsInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(15, 55, 180, 65), selectionOptionsInt, selectionOptionsStrings, 1, selectionStyle);
-            if (selectionOptionsSoundInt == selectionOptionsInt)
-            {
-            }
-            else
+            if (selectionOptionsSoundInt != selectionOptionsInt)
             {
                 selectionOptionsSoundInt = selectionOptionsInt;
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
@@ -780,12 +765,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
             // through FullscreenEnabled.
             SaveData.optionsBoolean[2] = UnityEngine.GUI.Toggle(new UnityEngine.Rect(590, 420 + SettingsOffset, 180, 20), (bool)SaveData.optionsBoolean[2], "На весь экран", toggleStyle);
             FullscreenEnabled = (bool)SaveData.optionsBoolean[2];
-            if (amSoundInt == (bool)SaveData.optionsBoolean[2])
+            if (amSoundInt != (bool)SaveData.optionsBoolean[2])
             {
-            }
-            else
-            {
-                amSoundInt = ((bool)SaveData.optionsBoolean[2]);
+                amSoundInt = (bool)SaveData.optionsBoolean[2];
                 this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
             }
             UnityEngine.GUI.Label(new UnityEngine.Rect(220, 225 + SettingsOffset, 180, 30), "4x3", style3);
@@ -935,12 +917,9 @@ public class MainMenu : UnityEngine.MonoBehaviour
                 ResolutionMenuOpen = true;
         }
         SaveData.optionsBoolean[1] = UnityEngine.GUI.Toggle(new UnityEngine.Rect(220, 110 + SettingsOffset, 180, 20), (bool)SaveData.optionsBoolean[1], "тени (снижает FPS)", toggleStyle);
-        if (shadowSoundInt == (bool)SaveData.optionsBoolean[1])
+        if (shadowSoundInt != (bool)SaveData.optionsBoolean[1])
         {
-        }
-        else
-        {
-            shadowSoundInt = ((bool)SaveData.optionsBoolean[1]);
+            shadowSoundInt = (bool)SaveData.optionsBoolean[1];
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
         }
         UnityEngine.GUI.Label(new UnityEngine.Rect(220, 140 + SettingsOffset, 180, 30), "Чувствительность мыши", style3);
@@ -956,10 +935,7 @@ public class MainMenu : UnityEngine.MonoBehaviour
         // so the two grids stay in sync.
         selectionEasyInt = System.Convert.ToInt32(SaveData.optionsInt[1]) - 1;
         selectionEasyInt = UnityEngine.GUI.SelectionGrid(new UnityEngine.Rect(590, 80 + SettingsOffset, 180, 85), selectionEasyInt, selectionEasyStrings, 1, selectionStyle);
-        if (selectionEasySoundInt == selectionEasyInt)
-        {
-        }
-        else
+        if (selectionEasySoundInt != selectionEasyInt)
         {
             selectionEasySoundInt = selectionEasyInt;
             this.audio.PlayOneShot(sound1, System.Convert.ToSingle(SaveData.options[2]));
